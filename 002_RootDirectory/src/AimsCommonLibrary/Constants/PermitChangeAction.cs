@@ -1,0 +1,11 @@
+namespace LorsaDex.Constants {
+    public enum PermitChangeAction {
+        TYPE,
+        LOCATION,
+        SPACE,
+        EXPIRE,
+        ADDV,
+        REMOVEV,
+        EDITV
+    }
+}

@@ -1,0 +1,8 @@
+namespace LorsaDex.Constants {
+    public enum PermitChangeStatus {
+        NEW,
+        REVIEWING,
+        APPROVED,
+        DENIED
+    }
+}

@@ -1,0 +1,20 @@
+using LorsaDex.Attributes;
+
+namespace LorsaDex.Constants {
+    public enum PreAuthStatuses {
+        [EnumDescription("Captured")]
+        CAPTURED,
+
+        [EnumDescription("Approved")]
+        APPROVED,
+
+        [EnumDescription("Declined")]
+        DECLINED,
+
+        [EnumDescription("Error")]
+        ERROR,
+
+        [EnumDescription("Void")]
+        VOID
+    }
+}

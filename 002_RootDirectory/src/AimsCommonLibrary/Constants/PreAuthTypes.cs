@@ -1,0 +1,8 @@
+using LorsaDex.Attributes;
+
+namespace LorsaDex.Constants {
+    public enum PreAuthTypes {
+        [EnumDescription("Trust Commerce")]
+        TRUST_COMMERCE
+    }
+}

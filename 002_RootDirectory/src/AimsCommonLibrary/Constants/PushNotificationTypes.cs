@@ -1,0 +1,5 @@
+namespace LorsaDex.Constants {
+    public enum PushNotificationTypes {
+        ISSUE_TICKET, WAITLIST_NOTIFY, CARPOOL_PENDING_PAYMENT
+    }
+}

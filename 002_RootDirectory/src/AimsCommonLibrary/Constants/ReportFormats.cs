@@ -1,0 +1,14 @@
+using LorsaDex.Attributes;
+
+namespace LorsaDex.Constants {
+    public enum ReportFormats {
+        [EnumDescription("CSV")]
+        CSV,
+        [EnumDescription("PDF")]
+        PDF,
+        [EnumDescription("XLS")]
+        XLS,
+        [EnumDescription("XLSX")]
+        XLSX
+    }
+}

@@ -1,0 +1,9 @@
+namespace LorsaDex.Constants {
+    public enum PaidItemCategories {
+        ACCOUNT,
+        TICKET,
+        PERMIT,
+        PASS_BATCH,
+        EVENT
+    }
+}

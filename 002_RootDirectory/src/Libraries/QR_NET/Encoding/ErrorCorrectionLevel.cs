@@ -1,0 +1,17 @@
+using Gma.QrCodeNet.Encoding.Helpers;
+
+// ReSharper disable once CheckNamespace
+namespace Gma.QrCodeNet.Encoding
+{
+    #region Enums
+
+    public enum ErrorCorrectionLevel
+    {
+        L,
+        M,
+        Q,
+        H
+    }
+
+    #endregion
+}

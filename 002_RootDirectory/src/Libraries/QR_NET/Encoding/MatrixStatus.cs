@@ -1,0 +1,8 @@
+namespace Gma.QrCodeNet.Encoding
+{
+    #region Enums
+
+    public enum MatrixStatus { None, NoMask, Data }
+
+    #endregion
+}

@@ -1,0 +1,13 @@
+namespace Gma.QrCodeNet.Encoding.Windows.Render
+{
+    #region Enums
+
+    public enum QuietZoneModules
+    {
+        Zero = 0,
+        Two = 2,
+        Four = 4
+    }
+
+    #endregion
+}

@@ -1,0 +1,10 @@
+namespace LorsaDex.Diagnostics
+{
+    public enum MessageDistributionLevel
+    {
+        PRIVATE,
+        APP,
+        CONNECTION,
+        GLOBAL
+    }
+}

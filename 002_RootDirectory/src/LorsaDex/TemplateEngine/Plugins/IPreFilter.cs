@@ -1,0 +1,7 @@
+namespace LorsaDex.TemplateEngine.Plugins
+{
+	internal interface IPreFilter
+	{
+		string Filter(string template_text);
+	}
+}

@@ -1,0 +1,7 @@
+namespace LorsaDex.TemplateEngine.TemplateObjects
+{
+	internal interface ITemplateObject
+	{
+		ITemplateObject[] Process(ref TemplateArray variables);
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+using LorsaDex.Utilities;
+
+namespace LorsaDex.Constants
+{
+    [Serializable]
+    public enum AttachmentStorageOptions : int
+    {
+        DATABASE,
+        DISK,
+        AWS_S3
+    }
+}

@@ -1,0 +1,12 @@
+using LorsaDex.Utilities;
+
+namespace LorsaDex.Constants
+{
+    public enum DefaultAccountTypes
+    {
+        [EnumDescription("Individual Account")]
+        INDIVIDUAL,
+        [EnumDescription("Group Account")]
+        GROUP
+    }
+}

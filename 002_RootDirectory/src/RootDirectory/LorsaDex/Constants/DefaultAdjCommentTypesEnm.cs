@@ -1,0 +1,14 @@
+using LorsaDex.Utilities;
+
+namespace LorsaDex.Constants
+{
+    public enum DefaultAdjCommentTypesEnm
+    {
+        [EnumDescription("Reason")]
+        REASON,
+        [EnumDescription("Recommendation")]
+        RECOMMEND,
+        [EnumDescription("Decision")]
+        DECISION
+    }
+}

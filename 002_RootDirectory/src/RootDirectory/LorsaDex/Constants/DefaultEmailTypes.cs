@@ -1,0 +1,12 @@
+using LorsaDex.Utilities;
+
+namespace LorsaDex.Constants
+{
+    public enum DefaultEmailTypes
+    {
+        [EnumDescription("Receipt")]
+        RECEIPT,
+        [EnumDescription("Other")]
+        OTHER
+    }
+}

@@ -1,0 +1,12 @@
+using LorsaDex.Utilities;
+
+namespace LorsaDex.Constants
+{
+    public enum DefaultGLMiscTypes
+    {
+        [EnumDescription("Skeletals")]
+        SKELETAL = 0,
+        [EnumDescription("Overpayments")]
+        OVERPAYMENT = 1
+    }
+}

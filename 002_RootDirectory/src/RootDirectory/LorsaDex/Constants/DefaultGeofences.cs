@@ -1,0 +1,10 @@
+using LorsaDex.Utilities;
+
+namespace LorsaDex.Constants
+{
+    public enum DefaultGeofences
+    {
+        [EnumDescription("Other")]
+        OTHER = 0
+    }
+}

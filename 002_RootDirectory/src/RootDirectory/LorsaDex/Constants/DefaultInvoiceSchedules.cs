@@ -1,0 +1,10 @@
+using LorsaDex.Utilities;
+
+namespace LorsaDex.Constants
+{
+    public enum DefaultInvoiceSchedules
+    {
+        [EnumDescription("Once")]
+        ONCE = 0
+    }
+}

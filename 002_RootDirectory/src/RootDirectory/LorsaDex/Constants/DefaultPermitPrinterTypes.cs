@@ -1,0 +1,12 @@
+using LorsaDex.Utilities;
+
+namespace LorsaDex.Constants
+{
+    public enum DefaultPermitPrinterTypes
+    {
+        [EnumDescription("Format File")]
+        FORMAT_FILE,
+        [EnumDescription("Report Designer")]
+        REPORT_DESIGNER
+    }
+}

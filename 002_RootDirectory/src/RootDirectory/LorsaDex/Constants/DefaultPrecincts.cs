@@ -1,0 +1,9 @@
+using LorsaDex.Utilities;
+
+namespace LorsaDex.Constants
+{
+    public enum DefaultPrecincts
+    {
+        MAIN
+    }
+}

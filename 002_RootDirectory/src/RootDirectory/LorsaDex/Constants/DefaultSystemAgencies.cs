@@ -1,0 +1,7 @@
+namespace LorsaDex.Constants
+{
+    public enum DefaultSystemAgencies
+    {
+        MAIN = 0
+    }
+}

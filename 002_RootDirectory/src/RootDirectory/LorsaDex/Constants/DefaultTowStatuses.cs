@@ -1,0 +1,14 @@
+using LorsaDex.Utilities;
+
+namespace LorsaDex.Constants
+{
+    public enum DefaultTowStatuses
+    {
+        [EnumDescription("Active")]
+        ACTIVE = 0,
+        [EnumDescription("Released")]
+        RELEASED = 1,
+        [EnumDescription("Voided")]
+        VOIDED = 2
+    }
+}

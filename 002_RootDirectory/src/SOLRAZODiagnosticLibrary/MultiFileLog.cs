@@ -1,0 +1,180 @@
+using System;
+using System.IO;
+using System.Collections.Generic;
+
+namespace LorsaDex.Diagnostics
+{
+	public abstract class MultiFileLog : FileLog
+	{
+		private const long MAX_FILE_SIZE_PER_LOG = 50 * 1024 * 1024; // 50 megabytes
+
+		private readonly object write_lock = new object();
+
+		private readonly IO.DirectoryPath directory;
+		private string current_filename_mask;
+		private IO.FilePath current_file;
+		private long current_bytes_written;
+
+
+		protected abstract string FilenameMask { get; }
+
+		public MultiFileLog(IO.DirectoryPath directory, MessageDistributionLevel level = MessageDistributionLevel.APP)
+			: base(level)
+		{
+			lock (write_lock)
+			{
+				this.directory = directory;
+
+				RotateLogs();
+
+				Ready();
+			}
+		}
+
+		public override IO.FilePath CurrentLogFile
+		{
+			get
+			{
+				lock (write_lock)
+				{
+					RotateLogs();
+
+					return current_file;
+				}
+			}
+		}
+
+		public override IO.DirectoryPath CurrentLogDirectory
+		{
+			get { return directory; }
+		}
+
+		protected void RotateLogs()
+		{
+			lock (write_lock)
+			{
+				var filename_mask = FilenameMask;
+
+				if ((filename_mask != current_filename_mask) || (current_bytes_written >= MAX_FILE_SIZE_PER_LOG))
+				{
+					var on_start = (current_file == null);
+
+					current_filename_mask = filename_mask;
+
+					var count = 0;
+					while (true)
+					{
+						current_file = new IO.FilePath(directory, string.Format(current_filename_mask, count));
+
+						if (!current_file.Exists || (current_file.Length < MAX_FILE_SIZE_PER_LOG))
+						{
+							break;
+						}
+
+						count++;
+					}
+
+					current_bytes_written = current_file.Exists ? current_file.Length : 0;
+
+					OnRotate(on_start);
+				}
+			}
+		}
+
+		protected virtual void OnRotate(bool on_start)
+		{
+
+		}
+
+		protected override void ProcessMessages()
+		{
+			RotateLogs();
+
+			base.ProcessMessages();
+		}
+
+		protected override void WriteMessage(SOLRAZOMessage message)
+		{
+			if (message != null)
+			{
+				lock (write_lock)
+				{
+					while (true)
+					{
+						try
+						{
+							var text = message.ToString();
+
+							using (StreamWriter sw = new StreamWriter((string)current_file, true))
+							{
+								sw.WriteLine(text);
+							}
+
+							current_bytes_written += text.Length;
+
+							if (current_bytes_written > MAX_FILE_SIZE_PER_LOG)
+							{
+								RotateLogs();
+							}
+
+							return;
+						}
+						catch (Exception)
+						{
+
+						}
+					}
+				}
+			}
+		}
+
+		protected override void WriteMessages(SOLRAZOMessage[] messages)
+		{
+			if (messages != null && messages.Length > 0)
+			{
+				lock (write_lock)
+				{
+					var unused_messages = new List<SOLRAZOMessage>();
+
+					while (true)
+					{
+						try
+						{
+							using (StreamWriter sw = new StreamWriter((string)current_file, true))
+							{
+								foreach (var message in messages)
+								{
+									var text = message.ToString();
+
+									if (current_bytes_written + text.Length > MAX_FILE_SIZE_PER_LOG)
+									{
+										unused_messages.Add(message);
+										current_bytes_written = MAX_FILE_SIZE_PER_LOG;
+									}
+									else
+									{
+										sw.WriteLine(text);
+										current_bytes_written += text.Length;
+									}
+								}
+							}
+
+							if (unused_messages.Count > 0)
+							{
+								RotateLogs();
+
+								WriteMessages(unused_messages.ToArray());
+							}
+
+							return;
+						}
+						catch (Exception)
+						{
+
+						}
+					}
+				}
+			}
+		}
+	}
+}
