@@ -9,7 +9,6 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 
-using JusticeLink_WebSvc;
 using LorsaDex.IO;
 
 namespace LorsaDex {

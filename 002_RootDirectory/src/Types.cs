@@ -1,6 +1,5 @@
 using System;
 
-using JusticeLink_WebSvc;
 using System.Configuration.Install;
 
 namespace LorsaDex {

@@ -4,7 +4,6 @@ using System.Data;
 using System.Security;
 using System.Reflection;
 
-using BankersBox.Dev2Dev.Library.Util;
 
 namespace LorsaDex.Constants {
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true, Inherited = false)]

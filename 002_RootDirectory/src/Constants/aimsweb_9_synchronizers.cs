@@ -1,6 +1,4 @@
-using BankersBox.Dev2Dev.Library.Util;
 
-using LorsaDex.Util;
 
 namespace LorsaDex.Constants {
     public static class AIMSWebSynchronizerPacks {

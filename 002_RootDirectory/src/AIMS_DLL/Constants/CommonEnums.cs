@@ -1,4 +1,3 @@
-using SOLRAZO_WEB_MVC;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-using LorsaDex.Attributes;
 
 namespace LorsaDex.Constants {
     public enum ReportFormats {

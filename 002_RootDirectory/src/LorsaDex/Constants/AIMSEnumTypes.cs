@@ -72,6 +72,43 @@ namespace LorsaDex.Constants
     }
 
     /// <summary>
+    /// Defines the AIMS Web 9 administration settings that the admin buttons depend on.
+    /// </summary>
+    public enum AIMSWeb9AdminSettings
+    {
+        LOGINS_ENABLED,
+        LOGIN_TYPE_EMAIL_LOGIN_ENABLED,
+        ACCOUNT_VIEW_FEES,
+        TICKET_ENABLED,
+        TICKET_SHOW_CLS_ON_ACCOUNT,
+        TICKET_PAYMENTS_ENABLED,
+        TICKET_APPEALS_ENABLED,
+        PERMIT_ENABLED,
+        PERMIT_REQUESTS_ENABLED,
+        PERMIT_NON_AUTH_ENABLED,
+        PERMIT_GUEST_INVITES_ENABLED,
+        PERMIT_EVENTS_SALES,
+        VEHICLE_VIEW,
+        VEHICLE_CHANGE_REQUESTS,
+        CARPOOLS_ENABLED,
+        TOW_ENABLED
+    }
+
+    /// <summary>
+    /// Defines the built-in user accounts (members carry DefaultGroup and DefaultPassword attributes).
+    /// </summary>
+    public enum DefaultUsers
+    {
+    }
+
+    /// <summary>
+    /// Defines the help documents (members carry a HelpDocumentFilePath attribute).
+    /// </summary>
+    public enum HelpDocuments
+    {
+    }
+
+    /// <summary>
     /// Defines the types of admin buttons available on the AIMS Web 9 website.
     /// </summary>
     public enum AIMSWeb9AdminButtons

@@ -5,6 +5,7 @@ namespace LorsaDex.Diagnostics
         PRIVATE,
         APP,
         CONNECTION,
-        GLOBAL
+        GLOBAL,
+        NONE
     }
 }

@@ -54,7 +54,7 @@ namespace LorsaDex.Constants
 			return ((AIMSWeb9AdminButtonAttribute[])value.GetType().GetField(value.ToString()).GetCustomAttributes(typeof(AIMSWeb9AdminButtonAttribute), false))[0].admin_settings;
 		}
 
-		internal AIMSWeb9AdminButtonAttribute(string heading_text, string description, string image_class, string default_link, bool auth_enabled, bool non_auth_enabled, AIMSWeb9AdminSettings[] admin_settings)
+		internal AIMSWeb9AdminButtonAttribute(string heading_text, string description, string image_class, string default_link, bool auth_enabled, bool non_auth_enabled, params AIMSWeb9AdminSettings[] admin_settings)
 		{
 			this.heading_text = heading_text;
 			this.description = description;

@@ -1,4 +1,3 @@
-using Gma.QrCodeNet.Encoding.Helpers;
 
 // ReSharper disable once CheckNamespace
 namespace Gma.QrCodeNet.Encoding

@@ -2,11 +2,6 @@ using System;
 
 namespace LorsaDex.Data
 {
-    public interface IIDType
-    {
-        int ID { get; }
-    }
-
     [Serializable]
     public abstract class IDTypeBase : IIDType, IComparable, IComparable<IIDType>
     {

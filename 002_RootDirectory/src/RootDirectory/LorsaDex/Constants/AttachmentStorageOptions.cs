@@ -1,5 +1,4 @@
 using System;
-using LorsaDex.Utilities;
 
 namespace LorsaDex.Constants
 {

@@ -1,5 +1,3 @@
-using LorsaDex.Attributes;
-using LorsaDex.Utilities;
 
 namespace LorsaDex.Constants
 {

@@ -1,4 +1,3 @@
-using LorsaDex.Utilities;
 
 namespace LorsaDex.Constants
 {

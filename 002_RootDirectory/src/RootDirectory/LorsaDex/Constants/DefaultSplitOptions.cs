@@ -1,5 +1,3 @@
-using LorsaDex.Utilities;
-using LorsaDex.Attributes;
 
 namespace LorsaDex.Constants
 {

@@ -33,7 +33,7 @@ namespace LorsaDex.Email
 				this.smtp_client.Credentials = new NetworkCredential(this.AuthUsername, this.AuthPassword);
 			}
 
-			this.smtp_client.Send(message);
+			this.smtp_client.Send((System.Net.Mail.MailMessage)message);
 		}
 
 		public override void Dispose()

@@ -39,7 +39,7 @@ namespace LorsaDex.Email
 				this.smtp_client.Timeout = 30000;
 			}
 
-			this.smtp_client.Send(message);
+			this.smtp_client.Send((System.Net.Mail.MailMessage)message);
 		}
 
 		public override void Dispose()

@@ -1,4 +1,3 @@
-using LorsaDex.Helpers;
 using System;
 
 namespace LorsaDex.Constants

@@ -1,5 +1,4 @@
 using System;
-using LorsaDex.Attributes;
 
 namespace LorsaDex.Constants
 {

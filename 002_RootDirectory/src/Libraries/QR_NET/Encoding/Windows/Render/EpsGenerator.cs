@@ -1,7 +1,5 @@
 using System.Text;
 
-using Gma.QrCodeNet.Encoding.Helpers;
-using Gma.QrCodeNet.Encoding.Versions;
 
 namespace Gma.QrCodeNet.Encoding.Windows.Render
 {
