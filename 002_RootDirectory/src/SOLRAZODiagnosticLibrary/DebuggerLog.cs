@@ -14,6 +14,8 @@ namespace LorsaDex.Diagnostics
 
 		protected override void WriteMessage(SOLRAZOMessage message)
 		{
+			// The default trace listener hands the text to the attached debugger
+			Diags.Trace.WriteLine(message.ToString());
 		}
 	}
 }

@@ -25,7 +25,7 @@ namespace LorsaDex.Diagnostics
             foreach (var line in lines)
             {
                 // Check to see if this appears to be a message type by matching the regex on the first 32 chars
-                if (line.Length >= 32 && Regex.IsMatch(line.Substring(0, 32), @"^\<\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\> \((MESSAGE|WARNING|(ERROR\s{3}))\)"))
+                if (line.Length >= 32 && Regex.IsMatch(line.Substring(0, 32), @"^\<\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\> \((MESSAGE|WARNING|(ERROR\s{2}))\)"))
                 {
                     open_file_lines.Add(open_line.ToString());
                     open_line = new StringBuilder();

@@ -58,6 +58,7 @@ namespace LorsaDex.Diagnostics
 				if ((filename_mask != current_filename_mask) || (current_bytes_written >= MAX_FILE_SIZE_PER_LOG))
 				{
 					var on_start = (current_file == null);
+					var full_file = (filename_mask == current_filename_mask) ? current_file : null;	// rotating on size: never back to the full file
 
 					current_filename_mask = filename_mask;
 
@@ -66,7 +67,7 @@ namespace LorsaDex.Diagnostics
 					{
 						current_file = new IO.FilePath(directory, string.Format(current_filename_mask, count));
 
-						if (!current_file.Exists || (current_file.Length < MAX_FILE_SIZE_PER_LOG))
+						if (!current_file.Exists || (current_file.Length < MAX_FILE_SIZE_PER_LOG && (full_file == null || current_file.FullName != full_file.FullName)))
 						{
 							break;
 						}
