@@ -56,7 +56,7 @@ namespace Tests.Diagnostics
 			XmlDocument xml = new XmlDocument();
 			xml.LoadXml("<email to=\"ops@example.com\" />");
 			LorsaDex.Email.MailMessage mail = new LorsaDex.Email.MailMessage { Body = "Run report:\n{MESSAGE_LOG}" };
-			using (Email log = new Email(xml.DocumentElement, MessageDistributionLevel.APP))
+			using (LorsaDex.Diagnostics.Email log = new LorsaDex.Diagnostics.Email(xml.DocumentElement, MessageDistributionLevel.APP))
 			{
 				SOLRAZOError.Throw("import failed " + tag);
 				log.Flush();

@@ -780,7 +780,7 @@ namespace LorsaDex.Email
             {
                 System.DateTimeOffset localDateTime = System.DateTimeOffset.Now;
                 TimeSpan offset = localDateTime.Offset;
-                return (offset.TotalHours * 100).ToString("0000");
+                return (offset < TimeSpan.Zero ? "-" : "+") + offset.ToString("hhmm");
             }
             catch
             {

@@ -196,7 +196,7 @@ namespace LorsaDex.Email
 			{
 				temp = System.Net.Mail.AlternateView.CreateAlternateViewFromString(alt_view.Body, (System.Net.Mime.ContentType)alt_view.ContentType);
 			}
-			temp.ContentId = alt_view.ContentId;
+			if (alt_view.ContentId != null) temp.ContentId = alt_view.ContentId;	// Mono refuses a null ContentId; .NET Framework leaves it unset
 			temp.TransferEncoding = TransferEncodingConversion.Convert(alt_view.TransferEncoding);
 			return temp;
 		}

@@ -228,7 +228,7 @@ namespace LorsaDex.Email
 			{
 				temp_attachment = System.Net.Mail.Attachment.CreateAttachmentFromString(attachment.Body, (System.Net.Mime.ContentType)attachment.ContentType);
 			}
-			temp_attachment.ContentId = attachment.ContentId;
+			if (attachment.ContentId != null) temp_attachment.ContentId = attachment.ContentId;	// Mono refuses a null ContentId; .NET Framework leaves it unset
 			temp_attachment.TransferEncoding = TransferEncodingConversion.Convert(attachment.TransferEncoding);
 			return temp_attachment;
 		}

@@ -305,7 +305,7 @@ namespace LorsaDex.Email
 			int iPos = sResponse.IndexOf(" ");
 			int iPos2 = sResponse.IndexOf("-");
 
-			if (iPos2 > 0 && iPos2 < iPos)
+			if (iPos2 > 0 && (iPos < 0 || iPos2 < iPos))
 			{
 				iPos = sResponse.IndexOf("-");
 			}
