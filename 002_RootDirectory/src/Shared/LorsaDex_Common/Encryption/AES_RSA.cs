@@ -24,6 +24,8 @@ namespace LorsaDex.Encryption
 
 			aes.GenerateKey();
 			aes.GenerateIV();
+			this.encrypter = aes.CreateEncryptor(aes.Key, aes.IV);
+			this.decrypter = aes.CreateDecryptor(aes.Key, aes.IV);
 		}
 
 		public AES_RSA(AES_RSA parent)

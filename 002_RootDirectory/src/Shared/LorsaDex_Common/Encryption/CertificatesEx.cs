@@ -104,7 +104,8 @@ namespace LorsaDex.Encryption
 
 			List<string> names = new List<string>();
 
-			string rawValue = certificate.Extensions.Cast<X509Extension>().Where((X509Extension n) => n.Oid.FriendlyName.Equals(subject_alt_name_tag, StringComparison.Ordinal)).Select((X509Extension n) => new AsnEncodedData(n.Oid, n.RawData)).Select((AsnEncodedData n) => n.Format(true)).FirstOrDefault<string>();
+			// Mono leaves the friendly name of some extensions null, which .NET Framework names: compare null-safe
+			string rawValue = certificate.Extensions.Cast<X509Extension>().Where((X509Extension n) => subject_alt_name_tag.Equals(n.Oid.FriendlyName, StringComparison.Ordinal)).Select((X509Extension n) => new AsnEncodedData(n.Oid, n.RawData)).Select((AsnEncodedData n) => n.Format(true)).FirstOrDefault<string>();
 			if (rawValue != null)
 			{
 				string[] lines = rawValue.Split(new string[] { "\r\n", "\r", "\n" }, StringSplitOptions.None);
