@@ -383,6 +383,16 @@ namespace LorsaDex.Data
 							}
 							writer.WriteValue(sb.ToString());
 						}
+						else if (value is long)
+						{
+							writer.WriteAttributeString(FILE_FIELD_TYPE_ATTRIBUTE, FILE_FIELD_TYPE_LONG);
+							writer.WriteValue(value.ToString());
+						}
+						else if (value is long[])
+						{
+							writer.WriteAttributeString(FILE_FIELD_TYPE_ATTRIBUTE, FILE_FIELD_TYPE_LONG_ARRAY);
+							writer.WriteValue(string.Join(ARRAY_SEPERATOR.ToString(), (long[])value));
+						}
 						else if (value is double)
 						{
 							writer.WriteAttributeString(FILE_FIELD_TYPE_ATTRIBUTE, FILE_FIELD_TYPE_DOUBLE);

@@ -213,8 +213,11 @@ namespace LorsaDex.Data
         }
         private static void WriteVersion4Header(StreamWriter sw, IEnumerable columns)
         {
+            sw.NewLine = "\r\n";    // the format's line end, which the reader expects on every platform
+
             XmlWriterSettings settings = new XmlWriterSettings();
 
+            settings.NewLineChars = sw.NewLine;
             settings.CloseOutput = false;
             settings.Indent = true;
             settings.OmitXmlDeclaration = false;

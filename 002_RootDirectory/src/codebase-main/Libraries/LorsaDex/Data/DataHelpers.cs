@@ -77,7 +77,7 @@ namespace LorsaDex.Data
 
         public static T GetValue<T>(DataFileRow row, DataFileColumn col)
         {
-            return GetValue<T>(row[col.Name]);
+            return GetValue<T>(row[col.Name].Value);
         }
 
         public static int? GetIDValue<T>(DataRow row, DataColumn col) where T : IIDType

@@ -60,7 +60,7 @@ namespace LorsaDex.Data
             {
                 DataRow row_out = dt.NewRow();
                 foreach (DataFileField field_in in row_in.Fields.Values)
-                    row_out[field_in.Name] = field_in.Value;
+                    row_out[field_in.Name] = field_in.Value ?? DBNull.Value;
                 dt.Rows.Add(row_out);
             }
 
