@@ -60,14 +60,15 @@ namespace LorsaDex.TemplateEngine.TemplateObjects {
 			}
 
 			// find an ==,!=,lt,gt,etc condition
-            Match conditional = Regex.Match(text, @"((==)|(eq)|(!=)|(ne)|(neq)|>|(gt)|<|(lt)|(<=)|(gte)|(gt)|(>=)|(lte)|(le)|!|(not)|(\|\|)|(&&)|(or)|(and))", RegexOptions.Singleline);
+            // longer operators first, word operators only as whole words (not inside names such as $one or $order)
+            Match conditional = Regex.Match(text, @"(==|!=|>=|<=|>|<|!|\|\||&&|\b(?:eq|neq|ne|gte|ge|gt|lte|le|lt|not|or|and)\b)", RegexOptions.Singleline);
 
             if (conditional.Success) {
                 // get a condition to use in the IsTrue() method
                 condition = GetCondition(conditional.Value);
 
                 // find where the conditional statement was in the string
-                int conditional_position = text.IndexOf(conditional.Value);
+                int conditional_position = conditional.Index;
 
                 // get the right and left side of the conditional
                 right_side = text.Substring(0, conditional_position).Trim();
@@ -80,7 +81,7 @@ namespace LorsaDex.TemplateEngine.TemplateObjects {
 
 			// we default to false positives. some how there was no condition in the string, like {if $message}
             // which would only check if $message existed and wasn't false.
-            return new TemplateCondition(condition, null, null);
+            return new TemplateConditionVariable(new TemplateVariable(text.Trim()));
 		}
 
 		private static Conditions GetCondition(string qualifier) {
@@ -162,16 +163,16 @@ namespace LorsaDex.TemplateEngine.TemplateObjects {
 					return right_side.IsTrue(variables) && left_side.IsTrue(variables);
 					
 				case Conditions.gt:
-					return System.Convert.ToInt32(right_side.Value(variables)) > System.Convert.ToInt32(left_side.Value(variables));
+					return System.Convert.ToInt32(left_side.Value(variables)) > System.Convert.ToInt32(right_side.Value(variables));
 
 				case Conditions.gte:
-					return System.Convert.ToInt32(right_side.Value(variables)) >= System.Convert.ToInt32(left_side.Value(variables));
+					return System.Convert.ToInt32(left_side.Value(variables)) >= System.Convert.ToInt32(right_side.Value(variables));
 
 				case Conditions.lt:
-					return System.Convert.ToInt32(right_side.Value(variables)) < System.Convert.ToInt32(left_side.Value(variables));
+					return System.Convert.ToInt32(left_side.Value(variables)) < System.Convert.ToInt32(right_side.Value(variables));
 
 				case Conditions.lte:
-					return System.Convert.ToInt32(right_side.Value(variables)) <= System.Convert.ToInt32(left_side.Value(variables));
+					return System.Convert.ToInt32(left_side.Value(variables)) <= System.Convert.ToInt32(right_side.Value(variables));
 
 				case Conditions.not:
 					return !(right_side.IsTrue(variables));

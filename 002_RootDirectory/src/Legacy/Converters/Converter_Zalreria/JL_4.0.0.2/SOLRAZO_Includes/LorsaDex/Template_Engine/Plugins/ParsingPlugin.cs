@@ -83,9 +83,9 @@ namespace LorsaDex.TemplateEngine.Plugins.ParsePlugin
             int nesting_level = 0;
             foreach (Match m in Regex.Matches(text, @"(\{/?foreach.*?\})|(\{foreachelse\})", RegexOptions.Singleline))
             {
-                if (m.Value.StartsWith("{foreach"))
+                if (m.Value.StartsWith("{foreach "))
                     nesting_level++;
-                else if (m.Value == "{foreachelse}" || m.Value == "{/foreach}")
+                else if (m.Value == "{/foreach}")
                     nesting_level--;
 
                 if (nesting_level == 0)

@@ -30,6 +30,9 @@ namespace LorsaDex.TemplateEngine.Plugins
             Register(new Functions.br());
             Register(new Functions.hex());
             Register(new Functions.ff());
+            Register(new Functions.cr());
+            Register(new Functions.lr());
+            Register(new Functions.tb());
 
             /* Register Modifiers */
             Register(new Modifiers.date_format());

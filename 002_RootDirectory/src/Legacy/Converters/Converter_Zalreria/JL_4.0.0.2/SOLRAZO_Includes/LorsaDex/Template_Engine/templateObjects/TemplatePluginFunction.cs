@@ -18,7 +18,7 @@ namespace LorsaDex.TemplateEngine.TemplateObjects
             Match function_name_match = Regex.Match(text, @"\w+");
             text = text.Substring(function_name_match.Length).Trim();
             Dictionary<string, string> args = new Dictionary<string, string>();
-            foreach (Match m in Regex.Matches(text, @"((\w+=[^ ""])|(\w+="".*?""))", RegexOptions.Singleline))
+            foreach (Match m in Regex.Matches(text, @"((\w+=[^ ""]+)|(\w+="".*?""))", RegexOptions.Singleline))
             {
                 Match name_match = Regex.Match(m.Value, @"\w+");
                 Match value_match = Regex.Match(m.Value, @"((?<=="").*(?=""))|((?<==)[^ ""]+)");
