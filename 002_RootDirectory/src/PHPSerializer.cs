@@ -148,6 +148,15 @@ namespace LorsaDex {
             }
 
 
+            // the other integral and floating types, as PHP integers and doubles
+            if (obj is long || obj is uint || obj is ulong || obj is short || obj is ushort || obj is byte || obj is sbyte) {
+                return "i:" + obj + ";";
+            }
+
+            if (obj is float) {
+                return "d:" + obj + ";";
+            }
+
             if (obj is decimal) {
                 decimal value = (decimal)obj;
                 return "d:" + value + ";";

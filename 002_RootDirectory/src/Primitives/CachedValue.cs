@@ -76,11 +76,11 @@ namespace LorsaDex
 		{
             get
             {
-                if (LifeTime == null)
-                    return false; // infinite lifetime
-
                 if (Age == null)     // it hasn't been fetched yet
                     return true;
+
+                if (LifeTime == null)
+                    return false; // infinite lifetime
 
                 return (Age > LifeTime);
             }

@@ -162,6 +162,7 @@ namespace LorsaDex
 			private static String ConvertFromBase10(Int64 value, int toBase, String characters)
 			{
 				var v = new StringBuilder();
+				if (value == 0) return characters[0].ToString();
 				while (value > 0)
 				{
 					var i = (int)(value % toBase);

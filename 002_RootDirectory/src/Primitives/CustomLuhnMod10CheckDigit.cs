@@ -44,6 +44,7 @@ namespace LorsaDex
 
                 // Alternate the "factor" that each "codePoint" is multiplied by
                 factor = (factor == 2) ? 1 : 2;
+                addend = (addend / n) + (addend % n);
                 sum += addend;
             }
 

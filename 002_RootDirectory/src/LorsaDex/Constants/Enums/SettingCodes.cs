@@ -1789,7 +1789,7 @@ namespace LorsaDex.Constants
 
             [EnumDescription("PARKEON_V2 Last Initialized")]
             [SettingType(SettingTypes.LONG)]
-            [DefaultValue(0)]
+            [DefaultValue(0L)]
             PARKEON_V2_PDC_INITIALIZED,
 
             //Honk-Pass Datacollector

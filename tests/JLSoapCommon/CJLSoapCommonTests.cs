@@ -1,0 +1,21 @@
+using System.Runtime.Remoting;
+using JLSoapCommon;
+using Xunit;
+
+namespace Tests.JLSoapCommon
+{
+	public class CJLSoapCommonTests
+	{
+		[Fact]
+		public void ConfiguredTypeIsHandedOutAsARemotingProxyAndTheResponseEndpointAnswers()
+		{
+			object proxy = CJLSoapCommon.GetObject(typeof(CJLResponse));
+
+			Assert.True(RemotingServices.IsTransparentProxy(proxy));
+			Assert.IsAssignableFrom<IJLSoapResponse>(proxy);
+			Assert.Equal("tcp://127.0.0.1:8733/CJLResponse.rem", RemotingConfiguration.GetRegisteredWellKnownClientTypes()[0].ObjectUrl);
+			Assert.Equal("Type not found!", Assert.Throws<RemotingException>(() => CJLSoapCommon.GetObject(typeof(string))).Message);
+			Assert.True(new CJLResponse().ResponseMessage("TERM01", "<RESPONSE><TEXT>SRQ ACK</TEXT></RESPONSE>"));
+		}
+	}
+}
