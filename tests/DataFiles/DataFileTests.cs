@@ -10,15 +10,8 @@ using Xunit;
 namespace Tests.DataFiles
 {
 	/// <summary>  The typed fixed-width data file (version 4) and its older exports. </summary>
-	public class DataFileTests : IDisposable
+	public class DataFileTests : TempFolderTest
 	{
-		private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "datafile-" + Guid.NewGuid().ToString("N"))).FullName;
-
-		public void Dispose()
-		{
-			Directory.Delete(folder, true);
-		}
-
 		private FilePath File(string name)
 		{
 			return new FilePath(Path.Combine(folder, name));

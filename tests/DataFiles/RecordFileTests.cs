@@ -10,15 +10,8 @@ using Xunit;
 namespace Tests.DataFiles
 {
 	/// <summary>  The keyed XML record file, the pipe-delimited table and the CSV and XML exports. </summary>
-	public class RecordFileTests : IDisposable
+	public class RecordFileTests : TempFolderTest
 	{
-		private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "records-" + Guid.NewGuid().ToString("N"))).FullName;
-
-		public void Dispose()
-		{
-			Directory.Delete(folder, true);
-		}
-
 		private class Money : ICustomXmlDataFileType
 		{
 			public readonly decimal Amount;

@@ -14,16 +14,9 @@ using Xunit;
 namespace Tests.Diagnostics
 {
 	[Collection("Message handlers")]
-	public class AppUtilitiesTests : IDisposable
+	public class AppUtilitiesTests : TempFolderTest
 	{
 		private enum Colour { Red, Green }
-
-		private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "app-" + Guid.NewGuid().ToString("N"))).FullName;
-
-		public void Dispose()
-		{
-			Directory.Delete(folder, true);
-		}
 
 		[Fact]
 		public void MemoryLoggerReportsTheMemoryInUseOnEachInterval()

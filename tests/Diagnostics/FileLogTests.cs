@@ -11,15 +11,8 @@ using Xunit;
 namespace Tests.Diagnostics
 {
 	[Collection("Message handlers")]
-	public class FileLogTests : IDisposable
+	public class FileLogTests : TempFolderTest
 	{
-		private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "logs-" + Guid.NewGuid().ToString("N"))).FullName;
-
-		public void Dispose()
-		{
-			Directory.Delete(folder, true);
-		}
-
 		[Fact]
 		public void PerDayAppFileLogWritesToTheProgramsLogFolderRotatesAndRemovesOldLogs()
 		{
