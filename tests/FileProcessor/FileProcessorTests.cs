@@ -12,6 +12,16 @@ namespace Tests.FileProcessor
 		private const string PLATES_HEADER = "PLATE,YEAR,TYPE,VIN,TICKET";
 
 		[Fact]
+		public void CtrlCShutsTheProgramDown()
+		{
+			using (ProgramRun run = new ProgramRun(in_terminal: true))
+			{
+				Assert.Equal(0, run.PressCtrlC());
+				Assert.Contains("Shutting down", run.ProgramOutput);
+			}
+		}
+
+		[Fact]
 		public void PlatesFileIsSentRowByRowAndMovedToBackups()
 		{
 			using (ProgramRun run = new ProgramRun())

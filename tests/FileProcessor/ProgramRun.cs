@@ -21,7 +21,8 @@ namespace Tests.FileProcessor
 		private readonly Process program;
 
 		/// <param name="stub_password">  The logon password the stand-in accepts, when not the shipped one. </param>
-		public ProgramRun(string stub_password = null)
+		/// <param name="in_terminal">  Run the program in a terminal (script's), where Ctrl+C reaches it. </param>
+		public ProgramRun(string stub_password = null, bool in_terminal = false)
 		{
 			Directory.CreateDirectory(Folder);
 			string stub_dir = BinDir;
@@ -37,9 +38,9 @@ namespace Tests.FileProcessor
 				config.Save(Path.Combine(stub_dir, "JLinkServer.exe.config"));
 			}
 
-			stub = Start(Path.Combine(stub_dir, "JLinkServer.exe"), stub_dir, stub_output);
+			stub = Start(Path.Combine(stub_dir, "JLinkServer.exe"), stub_dir, stub_output, false);
 			WaitFor(() => StubOutput.Contains("listening"));
-			program = Start(Path.Combine(BinDir, "JusticeLink_File_Processor_4.exe"), Folder, program_output);
+			program = Start(Path.Combine(BinDir, "JusticeLink_File_Processor_4.exe"), Folder, program_output, in_terminal);
 			WaitFor(() => ProgramOutput.Contains("File monitor started"));
 		}
 
@@ -78,13 +79,24 @@ namespace Tests.FileProcessor
 			}
 		}
 
-		private static Process Start(string exe, string folder, StringBuilder output)
+		/// <summary>  Press Ctrl+C in the program's terminal and wait for it to end; its exit code. </summary>
+		public int PressCtrlC()
+		{
+			program.StandardInput.Write('\u0003');
+			program.StandardInput.Flush();
+			if (!program.WaitForExit(30000)) throw new TimeoutException("Program:\n" + ProgramOutput);
+			program.WaitForExit();
+			return program.ExitCode;
+		}
+
+		private static Process Start(string exe, string folder, StringBuilder output, bool in_terminal)
 		{
 			Process process = new Process();
-			process.StartInfo = new ProcessStartInfo("mono", "\"" + exe + "\"")
+			process.StartInfo = new ProcessStartInfo(in_terminal ? "script" : "mono", in_terminal ? "-qfec \"mono '" + exe + "'\" /dev/null" : "\"" + exe + "\"")
 			{
 				WorkingDirectory = folder,
 				UseShellExecute = false,
+				RedirectStandardInput = in_terminal,
 				RedirectStandardOutput = true,
 				RedirectStandardError = true,
 			};
