@@ -56,12 +56,16 @@ namespace Tests.DataFiles
 
 			file.AddEntry("20", new Dictionary<string, object> { { "plate", "ADDED1" } });
 			file.UpdateEntry("10", "count", 3);
-			XmlDataFile copy = new XmlDataFile(new FilePath(Path.Combine(folder, "copy.xml")));
-			Dictionary<string, Dictionary<string, object>> written = XmlDataFile.ReadXMLString(file.WriteToString());
-			Assert.Equal(3, written["10"]["count"]);
-			Assert.Equal("ADDED1", written["20"]["plate"]);
-			copy.ReadFile();
-			Assert.Equal(0, copy.Count);
+			file.WriteFile();
+			XmlDataFile rewritten = new XmlDataFile(new FilePath(path));
+			rewritten.ReadFile();
+			Assert.Equal(4, rewritten.Count);
+			Assert.Equal(3, rewritten["10"]["count"]);
+			Assert.Equal("ADDED1", XmlDataFile.ReadXMLString(file.WriteToString())["20"]["plate"]);
+
+			XmlDataFile missing = new XmlDataFile(new FilePath(Path.Combine(folder, "missing.xml")));
+			missing.ReadFile();
+			Assert.Equal(0, missing.Count);
 		}
 
 		[Fact]
