@@ -100,6 +100,7 @@ namespace Tests.FileProcessor
 				RedirectStandardOutput = true,
 				RedirectStandardError = true,
 			};
+			if (in_terminal) process.StartInfo.EnvironmentVariables["TERM"] = "xterm";	// Mono's console ignores Ctrl+C under TERM=dumb
 			DataReceivedEventHandler append = (sender, e) => { lock (output) output.AppendLine(e.Data); };
 			process.OutputDataReceived += append;
 			process.ErrorDataReceived += append;
