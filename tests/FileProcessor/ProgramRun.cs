@@ -92,7 +92,7 @@ namespace Tests.FileProcessor
 		private static Process Start(string exe, string folder, StringBuilder output, bool in_terminal)
 		{
 			Process process = new Process();
-			process.StartInfo = new ProcessStartInfo(in_terminal ? "script" : "mono", in_terminal ? "-qfec \"mono '" + exe + "'\" /dev/null" : "\"" + exe + "\"")
+			process.StartInfo = new ProcessStartInfo(in_terminal ? "script" : "mono", in_terminal ? "-qfec \"exec mono '" + exe + "'\" /dev/null" : "\"" + exe + "\"")
 			{
 				WorkingDirectory = folder,
 				UseShellExecute = false,
