@@ -8,6 +8,13 @@ using Xunit;
 
 namespace Tests.Email
 {
+	/// <summary>  Tests that change the local time zone run alone. </summary>
+	[CollectionDefinition("Local time zone", DisableParallelization = true)]
+	public class LocalTimeZone
+	{
+	}
+
+	[Collection("Local time zone")]
 	public class MailMessageTests
 	{
 		private static MailMessage Notice()
@@ -36,9 +43,35 @@ namespace Tests.Email
 			string mime = message.ConvertToMIME();
 
 			Assert.Contains("To: owner@mail.test,second@mail.test" + Environment.NewLine, mime);
-			Assert.Contains("Date: " + message.Date.Value.ToString(MailMessage.EMAIL_DATE_FORMAT) + " " + DateTimeOffset.Now.ToString("zzz").Replace(":", ""), mime);
+			Assert.Contains("Date: " + message.Date.Value.ToString(MailMessage.EMAIL_DATE_FORMAT) + " " + new DateTimeOffset(message.Date.Value).ToString("zzz").Replace(":", ""), mime);
 			Assert.Contains("Content-Type: text/plain", mime);
 			AssertSameHeaders(message, new MailMessage(mime));
+		}
+
+		[Fact]
+		public void DateCarriesTheOffsetOfItsOwnDay()
+		{
+			string tz = Environment.GetEnvironmentVariable("TZ");
+			Environment.SetEnvironmentVariable("TZ", "America/Chicago");	// Mono takes the local zone from TZ
+			TimeZoneInfo.ClearCachedData();
+			try
+			{
+				// one date either side of the daylight saving change, so that one is in the other season than today
+				foreach (DateTime date in new[] { new DateTime(2027, 1, 10, 15, 14, 15), new DateTime(2027, 4, 10, 15, 14, 15) })
+				{
+					MailMessage message = Notice();
+					message.Date = date;
+					string mime = message.ConvertToMIME();
+
+					Assert.Contains(date.ToString(MailMessage.EMAIL_DATE_FORMAT) + (date.Month == 1 ? " -0600" : " -0500"), mime);
+					Assert.Equal(date, new MailMessage(mime).Date);
+				}
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("TZ", tz);
+				TimeZoneInfo.ClearCachedData();
+			}
 		}
 
 		[Fact]

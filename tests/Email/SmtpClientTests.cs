@@ -15,7 +15,7 @@ namespace Tests.Email
 	{
 		private static MailMessage Notice(string subject)
 		{
-			MailMessage message = new MailMessage("clerk@court.test", "owner@mail.test; second@mail.test", subject, "<p>Hearing at 9</p>", TransferEncoding.QuotedPrintable, "Hearing at 9");
+			MailMessage message = new MailMessage("\"Court Clerk\" <clerk@court.test>", "owner@mail.test; second@mail.test", subject, "<p>Hearing at 9</p>", TransferEncoding.QuotedPrintable, "Hearing at 9");
 			message.AttachFile("notice.pdf", Encoding.ASCII.GetBytes("%PDF-1.4 notice"));
 			return message;
 		}
@@ -23,7 +23,7 @@ namespace Tests.Email
 		[Fact]
 		public void TelrinoClientKeepsOneConnectionAndLogsOnWithAuthLogin()
 		{
-			using (SmtpServer server = new SmtpServer(bare_last_line: true))
+			using (SmtpServer server = new SmtpServer(bare_last_line: true, require_auth: true))
 			{
 				using (TelrinoSMTPClient client = new TelrinoSMTPClient(server.Host, server.Port))
 				{
@@ -43,6 +43,27 @@ namespace Tests.Email
 		}
 
 		[Fact]
+		public void TelrinoClientResetsARefusedMessageAndKeepsDotLines()
+		{
+			using (SmtpServer server = new SmtpServer())
+			{
+				using (TelrinoSMTPClient client = new TelrinoSMTPClient(server.Host, server.Port))
+				{
+					MailMessage refused = new MailMessage { From = new MailAddress("clerk@court.test"), Subject = "Refused", Body = "x" };
+					refused.To.Add("nobody@refused.test");
+					Assert.Contains("(550)", Assert.Throws<TelrinoSMTPClient.TelrinoSmtpException>(() => client.Send(refused)).Message);
+
+					MailMessage fines = new MailMessage { From = new MailAddress("clerk@court.test"), Subject = "Fines", Body = "Total:\r\n.\r\n..50 due\r\nEnd" };
+					fines.To.Add("owner@mail.test");
+					client.Send(fines);
+				}
+
+				Assert.Equal(1, server.Connections);
+				Assert.Contains("\r\nTotal:\r\n.\r\n..50 due\r\nEnd\r\n", Assert.Single(server.Messages));
+			}
+		}
+
+		[Fact]
 		public void TelrinoClientWritesTheWireLogWhenItsFlagFileExists()
 		{
 			string flag = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "debug_log_smtp.txt");
@@ -58,7 +79,7 @@ namespace Tests.Email
 
 				string log = File.ReadAllText(Directory.GetFiles(logs, "smtp_log.*.txt").Single());
 				Assert.Contains("220 localhost ready", log);
-				Assert.Contains("MAIL FROM: clerk@court.test", log);
+				Assert.Contains("MAIL FROM: <clerk@court.test>", log);
 				Assert.Contains("Subject: Logged", log);
 			}
 			finally

@@ -8,17 +8,20 @@ using System.Net.Sockets;
 using System.Security.Authentication;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 
 namespace Tests.Email
 {
 	/// <summary>  A small SMTP server for the tests, on 127.0.0.1 at the port of the tests' settings: it offers AUTH LOGIN
-	/// and STARTTLS (with the test certificate) and records the commands and messages it receives. </summary>
+	/// and STARTTLS (with the test certificate), keeps to the order of a mail transaction, refuses recipients at
+	/// refused.test, and records the commands and messages it receives. </summary>
 	internal sealed class SmtpServer : IDisposable
 	{
 		private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, int.Parse(ConfigurationManager.AppSettings["SmtpPort"]));
 		private readonly X509Certificate2 certificate = new X509Certificate2(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "localhost.pfx"), "test");
 		private readonly bool bare_last_line;
+		private readonly bool require_auth;
 
 		public readonly List<string> Commands = new List<string>();
 		public readonly List<string> Messages = new List<string>();
@@ -26,9 +29,11 @@ namespace Tests.Email
 		public bool Encrypted;
 
 		/// <param name="bare_last_line">  End the EHLO reply with a bare "250", which the RFC allows. </param>
-		public SmtpServer(bool bare_last_line = false)
+		/// <param name="require_auth">  Refuse MAIL (530) until the client has logged on. </param>
+		public SmtpServer(bool bare_last_line = false, bool require_auth = false)
 		{
 			this.bare_last_line = bare_last_line;
+			this.require_auth = require_auth;
 			listener.Start();
 			new Thread(Accept) { IsBackground = true }.Start();
 		}
@@ -61,13 +66,14 @@ namespace Tests.Email
 				StreamWriter writer = new StreamWriter(stream, Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" };
 				writer.WriteLine("220 localhost ready");
 				string line;
+				bool authenticated = false, mail = false, recipients = false;
 				while ((line = reader.ReadLine()) != null)
 				{
 					lock (Commands) Commands.Add(line);
 					switch (line.Split(' ')[0].ToUpperInvariant())
 					{
 						case "EHLO":
-							writer.Write("250-localhost\r\n250-AUTH=LOGIN\r\n250-AUTH LOGIN\r\n" + (Encrypted ? "" : "250-STARTTLS\r\n") + (bare_last_line ? "250\r\n" : "250 8BITMIME\r\n"));
+							writer.Write("250-localhost\r\n250-AUTH LOGIN PLAIN\r\n" + (Encrypted ? "" : "250-STARTTLS\r\n") + (bare_last_line ? "250\r\n" : "250 8BITMIME\r\n"));
 							break;
 						case "STARTTLS":
 							writer.WriteLine("220 ready to start TLS");
@@ -85,19 +91,42 @@ namespace Tests.Email
 							writer.WriteLine("334 UGFzc3dvcmQ6");
 							lock (Commands) Commands.Add("password " + Encoding.ASCII.GetString(Convert.FromBase64String(reader.ReadLine())));
 							writer.WriteLine("235 authenticated");
+							authenticated = true;
+							break;
+						case "MAIL":
+							if (require_auth && !authenticated) writer.WriteLine("530 authentication required");
+							else if (mail) writer.WriteLine("503 nested MAIL command");
+							else if (!Regex.IsMatch(line, "^MAIL FROM: ?<[^<>]*>$", RegexOptions.IgnoreCase)) writer.WriteLine("501 syntax: MAIL FROM: <address>");
+							else { mail = true; writer.WriteLine("250 ok"); }
+							break;
+						case "RCPT":
+							if (!mail) writer.WriteLine("503 need MAIL first");
+							else if (!Regex.IsMatch(line, "^RCPT TO: ?<[^<>]*>$", RegexOptions.IgnoreCase)) writer.WriteLine("501 syntax: RCPT TO: <address>");
+							else if (line.Contains("@refused.test")) writer.WriteLine("550 mailbox unavailable");
+							else { recipients = true; writer.WriteLine("250 ok"); }
+							break;
+						case "RSET":
+							mail = recipients = false;
+							writer.WriteLine("250 ok");
 							break;
 						case "DATA":
+							if (!recipients)
+							{
+								writer.WriteLine("503 need RCPT first");
+								break;
+							}
 							writer.WriteLine("354 end with <CRLF>.<CRLF>");
 							StringBuilder data = new StringBuilder();
-							while ((line = reader.ReadLine()) != null && line != ".") data.Append(line).Append("\r\n");
+							while ((line = reader.ReadLine()) != null && line != ".") data.Append(line.StartsWith(".") ? line.Substring(1) : line).Append("\r\n");
 							lock (Messages) Messages.Add(data.ToString());
+							mail = recipients = false;
 							writer.WriteLine("250 queued");
 							break;
 						case "QUIT":
 							writer.WriteLine("221 bye");
 							return;
 						default:
-							writer.WriteLine("250 ok");
+							writer.WriteLine("500 command not recognized");
 							break;
 					}
 				}

@@ -778,7 +778,7 @@ namespace LorsaDex.Email
         {
             try
             {
-                System.DateTimeOffset localDateTime = System.DateTimeOffset.Now;
+                System.DateTimeOffset localDateTime = new System.DateTimeOffset((DateTime)date);
                 TimeSpan offset = localDateTime.Offset;
                 return (offset < TimeSpan.Zero ? "-" : "+") + offset.ToString("hhmm");
             }

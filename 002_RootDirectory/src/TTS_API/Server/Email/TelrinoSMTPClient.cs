@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Net.Sockets;
 using System.IO;
 using LorsaDex.Data;
@@ -22,10 +23,12 @@ namespace LorsaDex.Email
 		private const string CMD_DATA = "DATA";
 		private const string CMD_END_OF_MESSAGE = "\r\n.\r\n";
 		private const string CMD_QUIT = "QUIT";
+		private const string CMD_RSET = "RSET";
 
 		private FilePath log_file = null;
 		private TcpClient smtpSocket = null;
 		private NetworkStream ns = null;
+		private bool transaction_open = false;
 
 		public TelrinoSMTPClient()
 			: this(null, 25)
@@ -89,7 +92,7 @@ namespace LorsaDex.Email
 					throw new TelrinoSmtpException("Error initiating communication with Smtp server");
 				}
 
-				if (sOutput.IndexOf("AUTH=LOGIN") >= 0 && string.IsNullOrEmpty(AuthUsername) == false && string.IsNullOrEmpty(AuthPassword) == false)
+				if (Regex.IsMatch(sOutput, @"AUTH[ =][^\r\n]*\bLOGIN\b") && string.IsNullOrEmpty(AuthUsername) == false && string.IsNullOrEmpty(AuthPassword) == false)
 				{
 					SendCommandAndGetResponse(ns, CMD_AUTH_LOGIN + CRLF);
 					SendCommandAndGetResponse(ns, Convert.ToBase64String(Encoding.ASCII.GetBytes(AuthUsername)) + CRLF, false);
@@ -97,7 +100,14 @@ namespace LorsaDex.Email
 				}
 			}
 
-			if (SendCommandAndGetResponse(ns, CMD_FROM + message.From.ToString() + CRLF) != 250)
+			// A failed transaction is still open on a kept connection: reset it before the next MAIL
+			if (this.transaction_open == true)
+			{
+				SendCommandAndGetResponse(ns, CMD_RSET + CRLF);
+			}
+
+			this.transaction_open = true;
+			if (SendCommandAndGetResponse(ns, CMD_FROM + "<" + message.From.Address + ">" + CRLF) != 250)
 			{
 				throw new TelrinoSmtpException("Error setting sender email address");
 			}
@@ -150,7 +160,7 @@ namespace LorsaDex.Email
 						{
 							foreach (string s in lines)
 							{
-								WriteBuffer(ns, s + CRLF);
+								WriteBuffer(ns, (s.StartsWith(".") ? "." : "") + s + CRLF);
 							}
 						}
 						else
@@ -172,7 +182,7 @@ namespace LorsaDex.Email
 						{
 							foreach (string s in lines)
 							{
-								WriteBuffer(ns, s + CRLF);
+								WriteBuffer(ns, (s.StartsWith(".") ? "." : "") + s + CRLF);
 							}
 						}
 						else
@@ -184,6 +194,7 @@ namespace LorsaDex.Email
 			}
 
 			int resp = SendCommandAndGetResponse(ns, CMD_END_OF_MESSAGE);
+			this.transaction_open = false;
 			if (resp != 250)
 			{
 				throw new TelrinoSmtpException("Error setting email body: " + resp.ToString());
