@@ -64,11 +64,11 @@ namespace Tests.TemplateEngine
 		public void FunctionsWriteControlBytesAndCommandsFireAtTheirOffsets()
 		{
 			List<string> events = new List<string>();
-			string text = Render("A{br}B{cr}{lr}{tb}{ff}{hex value=1B}{hex value=\"40\"}{cmd barcode type=\"CODE128\" data=\"R1001\"}CUT{cmd cut}\n", Receipt(), events);
+			string text = Render("A{br}B{cr}{lr}{tb}{ff}{hex value=1B}{hex value=\"40\"}{cmd barcode type=\"CODE128\" data=\"R-1001\"}{cmd bold}CUT\n{cmd cut}", Receipt(), events);
 
 			Assert.Equal("A" + Environment.NewLine + "B\r\n\t\f\u001b@CUT\n", text);
 			int barcode_at = Encoding.Default.GetByteCount("A" + Environment.NewLine + "B\r\n\t\f\u001b@");
-			Assert.Equal(new[] { barcode_at + ":barcode type=CODE128 data=R1001", (barcode_at + 3) + ":cut" }, events);
+			Assert.Equal(new[] { barcode_at + ":barcode type=CODE128 data=R-1001", barcode_at + ":bold", (barcode_at + 4) + ":cut" }, events);
 		}
 
 		[Fact]
@@ -93,6 +93,17 @@ namespace Tests.TemplateEngine
 				"{literal}{$receipt.number}{/literal}\n{strip_newlines}A\nB\n{$clerk}{/strip_newlines}", Receipt());
 
 			Assert.Equal("Citation  45.00\nLate fee  20.00\nCard fee   2.50\nno refunds\n{$receipt.number}\nABAnn", text);
+		}
+
+		[Fact]
+		public void BlocksNestInEitherBranch()
+		{
+			string text = Render(
+				"{if $count < \"5\"}A{else}{if $count < \"10\"}B{else}C{/if}{/if} {if $count > \"5\"}{if $count > \"10\"}D{else}E{/if}{else}F{/if} " +
+				"{foreach from=$refunds item=r}x{foreachelse}{foreach from=$items item=line}{$line.name} {foreachelse}-{/foreach}{/foreach}" +
+				"{foreach from=$items item=line}{foreach from=$refunds item=r}{$r}{foreachelse}-{/foreach}{$line.name} {/foreach}", Receipt());
+
+			Assert.Equal("B E Citation Late fee Card fee -Citation -Late fee -Card fee ", text);
 		}
 
 		[Fact]

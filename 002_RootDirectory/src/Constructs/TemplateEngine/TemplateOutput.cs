@@ -37,15 +37,17 @@ namespace LorsaDex.TemplateEngine {
 		private long position;
 		private byte[] data;
 		private Encoding encoding;
-		private Dictionary<long, TemplateCommand> commands = new Dictionary<long, TemplateCommand>();
+		private Dictionary<long, List<TemplateCommand>> commands = new Dictionary<long, List<TemplateCommand>>();
 		private PrinterTypes printer_type;
 		
 		public event EventHandler<TemplateEventArgs> TemplateEvent;
 		
 		private void OnTemplateEvent(long current_position) {
 			if(TemplateEvent != null) {	
-                TemplateEventArgs args = new TemplateEventArgs(commands[current_position]);
-				TemplateEvent(this, args);
+				foreach(TemplateCommand command in commands[current_position]) {
+					TemplateEventArgs args = new TemplateEventArgs(command);
+					TemplateEvent(this, args);
+				}
             }
 		}
 		
@@ -59,7 +61,10 @@ namespace LorsaDex.TemplateEngine {
 					data.Append(((TemplateText)obj).Text);
 				} else if(obj is TemplateCommand) {
 					TemplateCommand cmd = (TemplateCommand)obj;
-					commands.Add(encoding.GetByteCount(data.ToString()), cmd);
+					long cmd_position = encoding.GetByteCount(data.ToString());
+					if(!commands.ContainsKey(cmd_position))
+						commands.Add(cmd_position, new List<TemplateCommand>());
+					commands[cmd_position].Add(cmd);
                 } else {
                     throw new InvalidCastException("Unsupported Template Object Type");
 				}
@@ -79,7 +84,7 @@ namespace LorsaDex.TemplateEngine {
 			encoding = Encoding.GetEncoding(info.GetInt32(SERIALIZE_ENCODING));
 			position = info.GetInt64(SERIALIZE_POSITION);
 			data = encoding.GetBytes(info.GetString(SERIALIZE_DATA));
-			commands = (Dictionary<long, TemplateCommand>)info.GetValue(SERIALIZE_COMMANDS, typeof(Dictionary<long, TemplateCommand>));
+			commands = (Dictionary<long, List<TemplateCommand>>)info.GetValue(SERIALIZE_COMMANDS, typeof(Dictionary<long, List<TemplateCommand>>));
 			printer_type = (PrinterTypes)info.GetInt32(SERIALIZE_PRINTERTYPE);
 		}
 		#endregion
@@ -122,6 +127,9 @@ namespace LorsaDex.TemplateEngine {
 		#region System.IO.Stream methods
 		public int Read(byte[] buffer, int offset, int count) {
 			long initial_position = position;
+			//a command after the last text fires when the reader reaches the end
+			if(position == data.Length && commands.ContainsKey(position))
+				OnTemplateEvent(position);
 			for(int i=0; i < count && position < data.Length; i++) {
 				if(commands.ContainsKey(position)) {
                     //if the command is at the start of this read, fire it now;
@@ -165,7 +173,7 @@ namespace LorsaDex.TemplateEngine {
 			info.AddValue(SERIALIZE_ENCODING, encoding.CodePage);
 			info.AddValue(SERIALIZE_POSITION, position);
 			info.AddValue(SERIALIZE_DATA, encoding.GetString(data));
-			info.AddValue(SERIALIZE_COMMANDS, commands, typeof(Dictionary<long, TemplateCommand>));
+			info.AddValue(SERIALIZE_COMMANDS, commands, typeof(Dictionary<long, List<TemplateCommand>>));
 			info.AddValue(SERIALIZE_PRINTERTYPE, (int)printer_type);
 		}
 		#endregion

@@ -30,9 +30,9 @@ namespace LorsaDex.TemplateEngine.TemplateObjects {
 
             foreach (Match attrib_attempt in params_finder.Matches(text)) {
                 // pull the parameter name off of foo="bar" which is now foo
-                Match param_name = Regex.Match(attrib_attempt.Value, @"\w+(?==""\w+"")");
+                Match param_name = Regex.Match(attrib_attempt.Value, @"^\w+(?==)");
                 // pull the parameter value off of foo="bar", which is now bar
-                Match param_value = Regex.Match(attrib_attempt.Value, @"(?<=\w+="")\w+(?="")");
+                Match param_value = Regex.Match(attrib_attempt.Value, @"(?<=^\w+="").*(?=""$)", RegexOptions.Singleline);
                 attribs.Add(param_name.Value, param_value.Value);
             }
 

@@ -81,12 +81,15 @@ namespace LorsaDex.TemplateEngine.Plugins.ParsePlugin
         public ITemplateObject Parse(string text, ref int i)
         {
             int nesting_level = 0;
+            int else_index = -1;
             foreach (Match m in Regex.Matches(text, @"(\{/?foreach.*?\})|(\{foreachelse\})", RegexOptions.Singleline))
             {
                 if (m.Value.StartsWith("{foreach "))
                     nesting_level++;
                 else if (m.Value == "{/foreach}")
                     nesting_level--;
+                else if (m.Value == "{foreachelse}" && nesting_level == 1 && else_index < 0)
+                    else_index = m.Index;       // the block's own foreachelse, not one of a nested foreach
 
                 if (nesting_level == 0)
                 {
@@ -100,13 +103,16 @@ namespace LorsaDex.TemplateEngine.Plugins.ParsePlugin
             Match from = Regex.Match(text, @"(?<=\{foreach ).*?(?=})", RegexOptions.Singleline);
             Match from_array = Regex.Match(from.Value, @"(?<=from=\$)(\w|\.)+", RegexOptions.Singleline);
             Match item = Regex.Match(from.Value, @"(?<=item=)\w+", RegexOptions.Singleline);
-            Match body = Regex.Match(text, @"(?<=\}).*(?=\{foreachelse\})", RegexOptions.Singleline);
+            Match body = null;
             Match else_body = null;
 
-            if (!body.Success)
+            if (else_index < 0)
                 body = Regex.Match(text, @"(?<=\}).*(?=\{/foreach\})", RegexOptions.Singleline);
             else
-                else_body = Regex.Match(text.Substring(body.Index + body.Length), @"(?<=\{foreachelse\}).*(?=\{/foreach\}$)", RegexOptions.Singleline);
+            {
+                body = Regex.Match(text.Substring(0, else_index), @"(?<=\}).*", RegexOptions.Singleline);
+                else_body = Regex.Match(text.Substring(else_index), @"(?<=\{foreachelse\}).*(?=\{/foreach\}$)", RegexOptions.Singleline);
+            }
 
             ITemplateObject[] body_obj = body.Success ? ParsingEngine.Instance.ParseText(body.Value) : new ITemplateObject[] { };
             ITemplateObject[] else_body_obj = else_body != null && else_body.Success ? ParsingEngine.Instance.ParseText(else_body.Value) : new ITemplateObject[] { };
@@ -156,12 +162,15 @@ namespace LorsaDex.TemplateEngine.Plugins.ParsePlugin
         public ITemplateObject Parse(string text, ref int i)
         {
             int nesting_level = 0;
-            foreach (Match m in Regex.Matches(text, @"(\{/?if.*?\})", RegexOptions.Singleline))
+            int else_index = -1;
+            foreach (Match m in Regex.Matches(text, @"(\{/?if.*?\})|(\{else\})", RegexOptions.Singleline))
             {
                 if (m.Value.StartsWith("{if"))
                     nesting_level++;
                 else if (m.Value == "{/if}")
                     nesting_level--;
+                else if (nesting_level == 1 && else_index < 0)
+                    else_index = m.Index;       // the block's own else, not one of a nested if
 
                 if (nesting_level == 0)
                 {
@@ -176,10 +185,10 @@ namespace LorsaDex.TemplateEngine.Plugins.ParsePlugin
             Match if_match = null;
             Match else_match = null;
 
-            if (text.IndexOf("{else}") > -1)
+            if (else_index > -1)
             {
-                if_match = Regex.Match(text, @"(?<=\}).*(?=\{else\})", RegexOptions.Singleline);
-                else_match = Regex.Match(text.Substring(if_match.Index + if_match.Length), @"(?<=\{else\}).*(?=\{/if\}$)", RegexOptions.Singleline);
+                if_match = Regex.Match(text.Substring(0, else_index), @"(?<=\}).*", RegexOptions.Singleline);
+                else_match = Regex.Match(text.Substring(else_index), @"(?<=\{else\}).*(?=\{/if\}$)", RegexOptions.Singleline);
             }
             else
                 if_match = Regex.Match(text, @"(?<=\}).*(?=\{/if\})", RegexOptions.Singleline);
