@@ -263,7 +263,8 @@ namespace LorsaDex {
                     count = str.IndexOf(";", index);
                     strCount = str.Substring(index, count - index);
                     pos += 3 + strCount.Length;
-                    return int.Parse(strCount);
+                    long number = long.Parse(strCount);    // an int where it fits, as the array handling expects
+                    return number >= int.MinValue && number <= int.MaxValue ? (object)(int)number : number;
 
                 case 'd':  // double
                     index = str.IndexOf(":", pos) + 1;
@@ -283,7 +284,7 @@ namespace LorsaDex {
                         return string.Empty;
                     }
 
-                    if(count == encoding.GetByteCount(str.Substring(length+2, count))) {
+                    if(length + 2 + count <= str.Length && count == encoding.GetByteCount(str.Substring(length+2, count))) {
                         string data = str.Substring(length + 2, count);
                         pos += 6 + strLength.Length + data.Length;
                         data = data.Replace("\r\n", "\n");

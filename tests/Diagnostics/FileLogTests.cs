@@ -81,6 +81,19 @@ namespace Tests.Diagnostics
 			string text = File.ReadAllText(path);
 			Assert.Contains("(ERROR  ) first " + tag, text);
 			Assert.Contains("(MESSAGE) second " + tag, text);
+
+			xml.LoadXml("<log><path>" + path + "</path></log>");	// not appending: the run starts the file afresh and keeps all its batches
+			using (SingleFileLog log = new SingleFileLog(xml.DocumentElement, MessageDistributionLevel.APP))
+			{
+				SOLRAZOMessage.Throw("third " + tag);
+				log.Flush();
+				SOLRAZOMessage.Throw("fourth " + tag);
+			}
+
+			text = File.ReadAllText(path);
+			Assert.DoesNotContain("second " + tag, text);
+			Assert.Contains("third " + tag, text);
+			Assert.Contains("fourth " + tag, text);
 		}
 
 		[Fact]

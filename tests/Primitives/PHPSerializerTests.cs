@@ -46,6 +46,8 @@ namespace Tests.Primitives
 			Hashtable table = Assert.IsType<Hashtable>(PHPSerializer.Deserialize("a:2:{s:4:\"name\";s:6:\"héllo\";s:3:\"due\";d:" + 2.5 + ";}"));
 			Assert.Equal("héllo", table["name"]);
 			Assert.Equal(2.5, table["due"]);
+			Assert.Equal(5000000001L, Assert.IsType<Hashtable>(PHPSerializer.Deserialize(PHPSerializer.Serialize(new Hold())))["citation"]);
+			Assert.Equal("Ñuñez Peñaló", Assert.IsType<Hashtable>(PHPSerializer.Deserialize("a:1:{s:4:\"name\";s:16:\"Ñuñez Peñaló\";}"))["name"]);
 
 			Dictionary<string, string> form = PHPSerializer.DeserializeFormData("a:3:{s:4:\"name\";s:3:\"Ann\";s:3:\"age\";i:30;s:4:\"note\";N;}");
 			Assert.Equal("Ann", form["name"]);

@@ -43,6 +43,12 @@ namespace LorsaDex.Diagnostics
 				file.Directory.Create();
 
 				append = XmlParser.GetValue(xml, "append", false);
+				if (append == false)
+				{
+					// the file starts afresh with the run, and the run's batches are appended to it
+					file.WriteAllText(string.Empty);
+					append = true;
+				}
 
 				Ready();
 			}
