@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 using System.Runtime.Serialization;
@@ -26,17 +27,17 @@ namespace LorsaDex {
             Dictionary<string, string> ret = new Dictionary<string, string>();
             Hashtable ht = Deserialize(str) as Hashtable;
             if (ht != null) {
-                foreach (string key in ht.Keys) {
+                foreach (object key in ht.Keys) {
                     if (ht[key] == null) {
-                        ret.Add(key, null);
+                        ret.Add(key.ToString(), null);
                         continue;
                     }
 
                     if (ht[key] is string) {
-                        ret.Add(key, (string)ht[key]);
+                        ret.Add(key.ToString(), (string)ht[key]);
                     }
                     else {
-                        ret.Add(key, ConvertEx.ChangeType<string>(ht[key]));
+                        ret.Add(key.ToString(), ConvertEx.ChangeType<string>(ht[key]));
                     }
 
                 }
@@ -138,7 +139,7 @@ namespace LorsaDex {
 
             if (obj is double) {
                 double value = (double)obj;
-                return "d:" + value + ";";
+                return "d:" + value.ToString(CultureInfo.InvariantCulture) + ";";
             }
 
             if (obj is double?) {
@@ -154,12 +155,12 @@ namespace LorsaDex {
             }
 
             if (obj is float) {
-                return "d:" + obj + ";";
+                return "d:" + ((float)obj).ToString(CultureInfo.InvariantCulture) + ";";
             }
 
             if (obj is decimal) {
                 decimal value = (decimal)obj;
-                return "d:" + value + ";";
+                return "d:" + value.ToString(CultureInfo.InvariantCulture) + ";";
             }
 
             if (obj is decimal?) {
@@ -195,6 +196,7 @@ namespace LorsaDex {
                     sb.Append(serialize(ht[key]));
                 }
                 sb.Append("}");
+                hashes.Remove(obj.GetHashCode());   // only a collection inside itself is cut short
                 return sb.ToString();
             }
 
@@ -220,6 +222,7 @@ namespace LorsaDex {
                     idx++;
                 }
                 sb.Append("}");
+                hashes.Remove(obj.GetHashCode());   // only a collection inside itself is cut short
                 return sb.ToString();
 
             }
@@ -271,7 +274,7 @@ namespace LorsaDex {
                     count = str.IndexOf(";", index);
                     strData = str.Substring(index, count - index);
                     pos += 3 + strData.Length;
-                    return double.Parse(strData);
+                    return double.Parse(strData, CultureInfo.InvariantCulture);
                     
                 case 's':  // string
                     index = str.IndexOf(":", pos) + 1;

@@ -9,10 +9,11 @@ namespace LorsaDex {
 			bool result = false;
 			string identifier = AppInfo.EntryAssembly.Name;
 			programinstance = new Mutex(false, identifier, out result);
-			if(result == false) { throw new AlreadyRunningException(); }
+			if(result == false) { programinstance.Dispose(); throw new AlreadyRunningException(); }
 		}
 
 		public void Dispose() {
+			if(programinstance != null) { programinstance.Dispose(); }
 			programinstance = null;
 		}
 

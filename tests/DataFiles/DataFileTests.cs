@@ -107,6 +107,10 @@ namespace Tests.DataFiles
 
 			Assert.False(file.Exists);
 			Assert.Throws<IOException>(() => file.NumRecords);
+
+			System.IO.File.WriteAllText(File("empty.dat"), "");
+			DataFile empty = new DataFile(File("empty.dat"));
+			Assert.True(System.Threading.Tasks.Task.Run(() => Assert.Throws<InvalidDataException>(() => empty.NumRecords)).Wait(10000));
 		}
 
 		[Fact]

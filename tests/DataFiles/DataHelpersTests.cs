@@ -43,6 +43,9 @@ namespace Tests.DataFiles
 			Assert.Equal(4m, DH.GV<decimal?>(row, "Count"));
 			Assert.True(DataHelpers.GetValue<bool>(row, "Paid"));
 			Assert.Throws<ApplicationException>(() => DataHelpers.GetValue<decimal>(row, "Balance"));
+			Assert.Equal(45, DataHelpers.GetValue<int>(45.00m));	// a whole value from a column of scale 2
+			Assert.Equal(45L, DataHelpers.GetValue<long>(45.00m));
+			Assert.Throws<NotSupportedException>(() => DataHelpers.GetValue<long>(45.5m));
 			Assert.Equal(new int[] { 4 }, DataHelpers.GetValues<int>(table.Rows, "Count"));
 			Assert.Equal(0m, GridHelpers.GetValue<decimal>(row, table.Columns["Balance"]));
 

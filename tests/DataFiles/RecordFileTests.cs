@@ -53,8 +53,13 @@ namespace Tests.DataFiles
 			Comparison<string> numeric = (a, b) => int.Parse(a).CompareTo(int.Parse(b));
 			Assert.Equal("11", file.GetHighestID(numeric));
 			Assert.Equal(new[] { "9", "11", "10" }, file.GetSortedKeys(numeric));	// 11 sorts before 10
+			XmlDataFile.WriteEntry(path, "10", "9", new Dictionary<string, object> { { "count", 2 } });
+			file.ReadFile();
+			Assert.Equal(new[] { "11", "10", "9" }, file.GetSortedKeys(numeric));	// now 10 sorts before 9 too
 
 			file.AddEntry("20", new Dictionary<string, object> { { "plate", "ADDED1" } });
+			Assert.Equal("20", file.GetHighestID(numeric));
+			Assert.Equal(4, file.GetSortedKeys(numeric).Length);
 			file.UpdateEntry("10", "count", 3);
 			file.WriteFile();
 			XmlDataFile rewritten = new XmlDataFile(new FilePath(path));
@@ -62,6 +67,14 @@ namespace Tests.DataFiles
 			Assert.Equal(4, rewritten.Count);
 			Assert.Equal(3, rewritten["10"]["count"]);
 			Assert.Equal("ADDED1", XmlDataFile.ReadXMLString(file.WriteToString())["20"]["plate"]);
+			XmlDataFile.WriteEntry(path, "21", new Dictionary<string, object> { { "plate", "LATE21" } });
+			file.ReadFile();
+			Assert.Equal("LATE21", file["21"]["plate"]);
+
+			Dictionary<string, Dictionary<string, object>> packed = XmlDataFile.ReadXMLString(
+				"<object id=\"1\"><field name=\"a\">x</field><field name=\"b\">y</field></object><object id=\"2\"><field name=\"a\">z</field></object>");
+			Assert.Equal("y", packed["1"]["b"]);
+			Assert.Equal("z", packed["2"]["a"]);
 
 			XmlDataFile missing = new XmlDataFile(new FilePath(Path.Combine(folder, "missing.xml")));
 			missing.ReadFile();

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Xml;
 using LorsaDex;
 using LorsaDex.Diagnostics;
@@ -97,6 +98,31 @@ namespace Tests.Diagnostics
 		}
 
 		[Fact]
+		public void LogsWhoseFileCannotBeWrittenGiveUpInsteadOfHanging()
+		{
+			string taken = Directory.CreateDirectory(Path.Combine(folder, "taken.txt")).FullName;	// a folder where the file would be
+			string name = "run-" + Guid.NewGuid().ToString("N");
+			Assert.True(Task.Run(() =>
+			{
+				SingleFileLog single = new SingleFileLog(new FilePath(taken));
+				SOLRAZOMessage.Throw("lost");
+				single.Flush();
+				single.Dispose();
+				single.Flush();	// after Close: no worker is left to flush
+
+				using (PerExecutionAppFileLog multi = new PerExecutionAppFileLog(name))
+				{
+					multi.Flush();
+					File.Delete(multi.CurrentLogFile);
+					Directory.CreateDirectory(multi.CurrentLogFile.FullName);
+					SOLRAZOMessage.Throw("lost");
+					multi.Flush();
+				}
+			}).Wait(30000));
+			Directory.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs", name), true);
+		}
+
+		[Fact]
 		public void LogFileParserReadsBackWhatALogWrote()
 		{
 			string tag = Guid.NewGuid().ToString();
@@ -114,6 +140,8 @@ namespace Tests.Diagnostics
 			Assert.Equal("two " + tag + Environment.NewLine + "lines", entries[1].Message.TrimEnd());
 			Assert.Equal("failed " + tag, entries[2].Message.TrimEnd());
 			Assert.True(Math.Abs((DateTime.Now - entries[0].Timestamp).TotalMinutes) < 1);
+			Assert.Empty(LogFileParser.ParseLogFile(""));
+			Assert.Equal("moved", LogFileParser.ParseLogFile("copied from the old server" + Environment.NewLine + "<2026-03-04 09:15:30> (MESSAGE) moved").Single().Message.TrimEnd());
 		}
 	}
 }

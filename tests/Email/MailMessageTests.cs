@@ -85,6 +85,7 @@ namespace Tests.Email
 			MailMessage parsed = new MailMessage(mime);
 
 			Assert.Contains("Content-Type: multipart/alternative;", mime);
+			Assert.DoesNotContain("QuotedPrintable", mime);
 			Assert.Equal("Your hearing is at 9.", parsed.Body.TrimEnd());
 			AlternateView view = Assert.Single(parsed.AlternateViews);
 			Assert.Equal("text/html", view.ContentType.MediaType);
@@ -112,6 +113,34 @@ namespace Tests.Email
 			Assert.Equal("notice.pdf", attachment.Filename);
 			Assert.Equal("application/pdf", attachment.ContentType.MediaType);
 			Assert.Equal(pdf, Convert.FromBase64String(attachment.Body));
+		}
+
+		[Fact]
+		public void PartsKeepTheirTransferEncodingAndFileName()
+		{
+			AlternateView view = new AlternateView(new ContentType("text/plain"), "Hearing at 9", TransferEncoding.SevenBit);
+			Assert.Equal(TransferEncoding.SevenBit, new AlternateView(view.ConvertToMIME()).TransferEncoding);
+
+			Attachment attachment = new Attachment("Content-Type: text/plain\r\nContent-Transfer-Encoding: 7bit\r\n" +
+				"Content-Disposition: attachment; filename=\"notice.txt\"; modification-date=\"Wed, 04 Mar 2026 09:15:30 -0600\"\r\n\r\nHearing at 9\r\n");
+			Assert.Equal("notice.txt", attachment.Filename);
+			Assert.Equal(TransferEncoding.SevenBit, new Attachment(attachment.ConvertToMIME()).TransferEncoding);
+		}
+
+		[Fact]
+		public void RelatedHtmlPartPointsAtItsImagesAndKeepsItsCharacters()
+		{
+			MailMessage message = Notice();
+			message.ContentType = new ContentType("multipart/related; type=\"text/html\"");
+			message.AttachFile("notice.html", Encoding.UTF8.GetBytes("<p>Café</p><img src=\"http://court.test/plate.jpg\">"));
+			message.AttachFile("plate.jpg", new byte[] { 0xFF, 0xD8, 0xFF });
+			message.Attachments[0].ContentType = new ContentType("text/html; charset=utf-8");
+			message.Attachments[1].BaseUri = new Uri("http://court.test/plate.jpg");
+
+			MailMessage.FixMultipartRelatedAttachments(ref message);
+
+			string html = Encoding.UTF8.GetString(Convert.FromBase64String(message.Attachments[0].Body));
+			Assert.Equal("<p>Café</p><img src=\"cid:" + message.Attachments[1].ContentId + "\">", html);
 		}
 
 		[Fact]

@@ -23,7 +23,7 @@ namespace Tests.Email
 		[Fact]
 		public void TelrinoClientKeepsOneConnectionAndLogsOnWithAuthLogin()
 		{
-			using (SmtpServer server = new SmtpServer(bare_last_line: true, require_auth: true))
+			using (SmtpServer server = new SmtpServer(bare_last_line: true, require_auth: true, split_replies: true))
 			{
 				using (TelrinoSMTPClient client = new TelrinoSMTPClient(server.Host, server.Port))
 				{
@@ -104,6 +104,7 @@ namespace Tests.Email
 				Assert.Equal(2, server.Connections);
 				Assert.Contains("Subject: Shortcut", server.Messages[1]);
 				Assert.Contains("<p>Reminder</p>", server.Messages[1]);
+				Assert.DoesNotContain("Your letter from Parking", server.Messages[1]);
 			}
 		}
 

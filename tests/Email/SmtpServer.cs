@@ -22,6 +22,7 @@ namespace Tests.Email
 		private readonly X509Certificate2 certificate = new X509Certificate2(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "localhost.pfx"), "test");
 		private readonly bool bare_last_line;
 		private readonly bool require_auth;
+		private readonly bool split_replies;
 
 		public readonly List<string> Commands = new List<string>();
 		public readonly List<string> Messages = new List<string>();
@@ -30,8 +31,10 @@ namespace Tests.Email
 
 		/// <param name="bare_last_line">  End the EHLO reply with a bare "250", which the RFC allows. </param>
 		/// <param name="require_auth">  Refuse MAIL (530) until the client has logged on. </param>
-		public SmtpServer(bool bare_last_line = false, bool require_auth = false)
+		/// <param name="split_replies">  Send each line of the EHLO reply in a packet of its own, a moment apart. </param>
+		public SmtpServer(bool bare_last_line = false, bool require_auth = false, bool split_replies = false)
 		{
+			this.split_replies = split_replies;
 			this.bare_last_line = bare_last_line;
 			this.require_auth = require_auth;
 			listener.Start();
@@ -73,7 +76,11 @@ namespace Tests.Email
 					switch (line.Split(' ')[0].ToUpperInvariant())
 					{
 						case "EHLO":
-							writer.Write("250-localhost\r\n250-AUTH LOGIN PLAIN\r\n" + (Encrypted ? "" : "250-STARTTLS\r\n") + (bare_last_line ? "250\r\n" : "250 8BITMIME\r\n"));
+							foreach (string reply in Regex.Split("250-localhost\r\n250-AUTH LOGIN PLAIN\r\n" + (Encrypted ? "" : "250-STARTTLS\r\n") + (bare_last_line ? "250\r\n" : "250 8BITMIME\r\n"), "(?<=\n)(?=.)"))
+							{
+								if (split_replies) Thread.Sleep(200);
+								writer.Write(reply);
+							}
 							break;
 						case "STARTTLS":
 							writer.WriteLine("220 ready to start TLS");

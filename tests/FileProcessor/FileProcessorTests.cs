@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.ServiceModel;
+using System.Xml.Linq;
+using JLSoapCommon;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -53,6 +56,24 @@ namespace Tests.FileProcessor
 				Assert.Contains("123ABC,NV,1HGCM82633A004352," + today + ",HOND,SEDAN 4 DOOR,2027-06-30,2003,VALID,ACTIVE," +
 					"OWNER,\"DOE, JOHN A\",100 MAIN ST,RENO,NV,89501,1980-01-15,123456789,,,,,,,,,,,,,,,,,PC,", rows);
 				Assert.Contains(rows, row => row.StartsWith("TWIN22,NV,2T1BURHE0JC014466," + today + ",TOYT,"));
+				run.WaitFor(() => run.ProgramOutput.Contains("Resubmitting VIN 2T1BURHE0JC014466"));
+			}
+		}
+
+		[Fact]
+		public void EachResponseOfAMessageIsReadAndAVehicleWithoutDatesIsStillResubmitted()
+		{
+			using (ProgramRun run = new ProgramRun())
+			{
+				string resp_url = (string)XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "JusticeLink_File_Processor_4.exe.config"))
+					.Descendants("add").Single(a => (string)a.Attribute("key") == "sRespURL").Attribute("value");
+				ChannelFactory<IJLSoapResponse> factory = new ChannelFactory<IJLSoapResponse>(new BasicHttpBinding(), new EndpointAddress(resp_url));
+				Assert.True(factory.CreateChannel().ResponseMessage("TERM01",
+					"<REPLY><RESPONSE><TEXT>*** VEHICLE INFORMATION ***\nLIC: 123ABC  LIS: NV\n</TEXT></RESPONSE>" +
+					"<RESPONSE><TEXT>LIC: TWIN22</TEXT><LIST><VEHLIST><LIC>TWIN22</LIC><VIN>2T1BURHE0JC014466</VIN><LPE></LPE><DOB></DOB></VEHLIST></LIST></RESPONSE></REPLY>"));
+				factory.Close();
+
+				Assert.StartsWith("123ABC,", run.WaitForLines("ro_import.csv", 2)[1]);
 				run.WaitFor(() => run.ProgramOutput.Contains("Resubmitting VIN 2T1BURHE0JC014466"));
 			}
 		}

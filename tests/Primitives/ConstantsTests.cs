@@ -16,6 +16,11 @@ namespace Tests.Primitives
 			EnumDescriptionViewer<WaitListStatuses> viewer = WaitListStatuses.DEFAULTED;
 			Assert.Equal("Defaulted", viewer.ToString());
 			Assert.True(viewer == WaitListStatuses.DEFAULTED);
+			Assert.True(WaitListStatuses.DEFAULTED == viewer);
+			Assert.False(WaitListStatuses.DEFAULTED != viewer);
+			EnumDescriptionViewer<WaitListStatuses> none = null;
+			Assert.True(none == null);
+			Assert.False(none == WaitListStatuses.DEFAULTED);
 			Assert.Equal(WaitListStatuses.DEFAULTED, (WaitListStatuses)viewer);
 			Assert.Throws<InvalidCastException>(() => new EnumDescriptionViewer<WaitListStatuses>(DayOfWeek.Monday));
 		}

@@ -12,6 +12,7 @@ namespace Tests.Primitives
 		{
 			Assert.Equal("255", ConvertEx.Converter.HexToDec.Convert("FF"));
 			Assert.Equal("4096", ConvertEx.Converter.HexToDec.Convert("1000"));
+			Assert.Equal("255", ConvertEx.Converter.HexToDec.Convert("ff"));
 		}
 
 		[Fact]
@@ -61,6 +62,7 @@ namespace Tests.Primitives
 		public void Formatting()
 		{
 			Assert.Equal("2026-344", ConvertEx.ToString(new DateTime(2026, 12, 10), "yyyy-DDD"));
+			Assert.Equal("5", ConvertEx.ToString(new DateTime(2026, 1, 5), "%D"));
 			Assert.Equal("1d 2h 3m", ConvertEx.ToString(new TimeSpan(1, 2, 3, 4)));
 			Assert.Equal("1.50KB", ConvertEx.HumanReadableBytes(1536));
 			Assert.Equal("2.00GB", (2L << 30).HumanReadableBytes());

@@ -68,6 +68,7 @@ namespace Tests.Primitives
 			plates.Add("123ABC");
 			plates.AddRange(new[] { "777XYZ", "TWIN22" });
 			plates.Remove("777XYZ");
+			Assert.False(plates.Remove("NOPE99"));
 			plates.RemoveAt(0);
 			plates.Clear();
 
@@ -88,6 +89,7 @@ namespace Tests.Primitives
 			sb.AppendLine("</plates>");
 
 			Assert.Equal("<plates>" + Environment.NewLine + "\t<plate>1</plate>" + Environment.NewLine + "</plates>" + Environment.NewLine, sb.ToString());
+			Assert.True(sb.Equals(sb));
 		}
 	}
 }

@@ -38,17 +38,20 @@ namespace Tests.Primitives
 		}
 
 		[Fact]
-		public void MethodLockIsSeenByOtherInstances()
+		public void MethodLockMakesOtherInstancesWait()
 		{
 			Guid method = Guid.NewGuid();
+			ManualResetEvent got_second = new ManualResetEvent(false);
 			MethodLock first = new MethodLock(method);
-			using (MethodLock second = new MethodLock(method))
-			{
-				Assert.False(first.LockedElsewhere);
-				Assert.True(second.LockedElsewhere);
-				first.Dispose();
-				Assert.False(new MethodLock(method).LockedElsewhere);
-			}
+			Thread other = new Thread(() => { using (MethodLock second = new MethodLock(method)) { got_second.Set(); } });
+			other.Start();
+
+			Assert.False(got_second.WaitOne(200));
+			Assert.False(first.LockedElsewhere);
+			first.Dispose();
+			Assert.True(got_second.WaitOne(5000));
+			other.Join();
+			Assert.False(new MethodLock(method).LockedElsewhere);
 		}
 
 		[Fact]

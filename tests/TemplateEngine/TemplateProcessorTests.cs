@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using LorsaDex;
 using LorsaDex.Constants;
@@ -23,7 +25,7 @@ namespace Tests.TemplateEngine
 				{ "clerk", "Ann" },
 				{ "note", "Thank you for paying your parking citation" },
 				{ "items", new List<TemplateArray> { Item("Citation", 45m), Item("Late fee", 20m), Item("Card fee", 2.5m) } },
-				{ "count", 7 }, { "one", "2" }, { "title", "Clerk" }, { "order", "3" }, { "empty", "" },
+				{ "count", 7 }, { "one", "2" }, { "title", "Clerk" }, { "order", "3" }, { "empty", "" }, { "voided", false },
 			};
 		}
 
@@ -53,10 +55,10 @@ namespace Tests.TemplateEngine
 				"{* receipt header *}\nRECEIPT {$receipt.number}\n" +
 				"{$receipt.date|date_format:\"yyyy-MM-dd HH:mm\"} {$clerk|pad_right:5:\".\"}|\n" +
 				"TOTAL{$receipt.total|string_format:\"0.00\"|pad_left:8}\n" +
-				"{$note|truncate:20}\n" +
+				"{$note|truncate:20} {\"PAID\"|truncate:20}\n" +
 				"{$smarty.now|date_format:\"yyyy\"} v{$smarty.version}[{$smarty.const.EMPTY_STRING}]", Receipt());
 
-			Assert.Equal("RECEIPT R-1001\n2026-12-10 14:05 Ann..|\nTOTAL   67.50\nThank you for...\n" +
+			Assert.Equal("RECEIPT R-1001\n2026-12-10 14:05 Ann..|\nTOTAL   67.50\nThank you for... PAID\n" +
 				DateTime.Now.Year + " v" + AppInfo.EntryAssembly.AssemblyVersion + "[]", text);
 		}
 
@@ -79,9 +81,31 @@ namespace Tests.TemplateEngine
 				"{if $count < \"10\"}lt {/if}{if $count lte \"7\"}lte {/if}{if $count le \"6\"}x{else}notle {/if}" +
 				"{if $one ne \"1\"}ne {/if}{if $one != \"2\"}x{else}same {/if}{if $title eq \"Clerk\"}eq {/if}{if $order == \"3\"}== {/if}" +
 				"{if !$missing}not {/if}{if not $clerk}x{else}notnot {/if}{if $clerk && $title}and {/if}{if $missing or $order}or {/if}" +
-				"{if $clerk}set {/if}{if $empty}x{else}empty {/if}{if $missing}x{else}missing{/if}", Receipt());
+				"{if $clerk}set {/if}{if $empty}x{else}empty {/if}{if $missing}x{else}missing{/if}" +
+				"{if $voided}x{else} notvoided{/if}{if $missing gt \"0\"}x{else} none{/if}", Receipt());
 
-			Assert.Equal("gt notgt gte notge lt lte notle ne same eq == not notnot and or set empty missing", text);
+			Assert.Equal("gt notgt gte notge lt lte notle ne same eq == not notnot and or set empty missing notvoided none", text);
+		}
+
+		[Fact]
+		public void OutputIsSerializedWithoutItsHandlers()
+		{
+			List<string> events = new List<string>();
+			TemplateOutput output = TemplateProcessor.ProcessTemplate("A{cmd cut}", Receipt(), PrinterTypes.RECEIPT_PRINTER);
+			output.TemplateEvent += (sender, e) => events.Add("original " + e.Command);
+			TemplateOutput copy;
+			using (MemoryStream ms = new MemoryStream())
+			{
+				new BinaryFormatter().Serialize(ms, output);
+				ms.Position = 0;
+				copy = (TemplateOutput)new BinaryFormatter().Deserialize(ms);
+			}
+			copy.TemplateEvent += (sender, e) => events.Add("copy " + e.Command);
+
+			byte[] buffer = new byte[8];
+			Assert.Equal(1, copy.Read(buffer, 0, buffer.Length));
+			Assert.Equal(0, copy.Read(buffer, 0, buffer.Length));
+			Assert.Equal(new[] { "copy cut" }, events);
 		}
 
 		[Fact]

@@ -245,12 +245,12 @@ namespace LorsaDex.Constants {
         public override int GetHashCode() { return value.GetHashCode(); }
         public override string ToString() { return EnumDescriptionAttribute.GetDescription(value); }
 
-        public static bool operator ==(EnumDescriptionViewer<T> a, EnumDescriptionViewer<T> b) { return a.Equals(b); }
-        public static bool operator !=(EnumDescriptionViewer<T> a, EnumDescriptionViewer<T> b) { return !a.Equals(b); }
-        public static bool operator ==(EnumDescriptionViewer<T> a, T b) { return a.Equals(b); }
-        public static bool operator !=(EnumDescriptionViewer<T> a, T b) { return !a.Equals(b); }
-        public static bool operator ==(T a, EnumDescriptionViewer<T> b) { return a.Equals(b); }
-        public static bool operator !=(T a, EnumDescriptionViewer<T> b) { return !a.Equals(b); }
+        public static bool operator ==(EnumDescriptionViewer<T> a, EnumDescriptionViewer<T> b) { return ReferenceEquals(a, null) ? ReferenceEquals(b, null) : a.Equals(b); }
+        public static bool operator !=(EnumDescriptionViewer<T> a, EnumDescriptionViewer<T> b) { return !(a == b); }
+        public static bool operator ==(EnumDescriptionViewer<T> a, T b) { return !ReferenceEquals(a, null) && a.Equals(b); }
+        public static bool operator !=(EnumDescriptionViewer<T> a, T b) { return !(a == b); }
+        public static bool operator ==(T a, EnumDescriptionViewer<T> b) { return !ReferenceEquals(b, null) && b.Equals(a); }
+        public static bool operator !=(T a, EnumDescriptionViewer<T> b) { return !(a == b); }
         
         public static implicit operator T(EnumDescriptionViewer<T> viewer) { return viewer.Value; }
         public static implicit operator EnumDescriptionViewer<T>(T value) { return new EnumDescriptionViewer<T>(value.ChangeType<Enum>()); }

@@ -36,9 +36,12 @@ namespace LorsaDex
         {
             get
             {
-                if (last_refresh == null)
-                    return null;
-                return DateTime.Now.Subtract(last_refresh.Value);
+                lock (refresh_lock)
+                {
+                    if (last_refresh == null)
+                        return null;
+                    return DateTime.Now.Subtract(last_refresh.Value);
+                }
             }
         }
 
@@ -98,8 +101,11 @@ namespace LorsaDex
 
             set
             {
-                this.value = value;
-                last_refresh = DateTime.Now;
+                lock (refresh_lock)
+                {
+                    this.value = value;
+                    last_refresh = DateTime.Now;
+                }
             }
         }
 

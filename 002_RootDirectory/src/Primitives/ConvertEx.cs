@@ -58,11 +58,13 @@ namespace LorsaDex
 				if (toRadix < 2 || toRadix > 36) throw new ArgumentOutOfRangeException("toRadix", "Radix can be from 2 to 36 inclusive");
 				if (fromRadix > 26 && fromScheme == NumberingSchemes.AToZ) throw new ArgumentOutOfRangeException("fromRadix", "Invalid numbering scheme for specified number base");
 				if (toRadix > 26 && toScheme == NumberingSchemes.AToZ) throw new ArgumentOutOfRangeException("toRadix", "Invalid numbering scheme for specified number base");
+				if (fromRadix > 32 && fromScheme == NumberingSchemes.ZeroToZNonAmbiguous) throw new ArgumentOutOfRangeException("fromRadix", "Invalid numbering scheme for specified number base");
+				if (toRadix > 32 && toScheme == NumberingSchemes.ZeroToZNonAmbiguous) throw new ArgumentOutOfRangeException("toRadix", "Invalid numbering scheme for specified number base");
 				_fromRadix = fromRadix;
 				_fromNumberingScheme = GetCharactersForNumberingScheme(fromScheme);
 				_toRadix = toRadix;
 				_toNumberingScheme = GetCharactersForNumberingScheme(toScheme);
-				_maxFromSchemeCharacter = fromScheme == NumberingSchemes.ZeroToZ ? fromRadix : fromRadix + 1;
+				_maxFromSchemeCharacter = fromScheme == NumberingSchemes.AToZ ? fromRadix + 1 : fromRadix;
 			}
 
 			public static String Convert(NumberBases fromRadix, String value)
@@ -148,7 +150,7 @@ namespace LorsaDex
 				long n = 0;
 				while (v.Length > 0)
 				{
-					var s = Array.IndexOf(characters.ToCharArray(), v[v.Length - 1]);
+					var s = Array.IndexOf(characters.ToCharArray(), char.ToUpperInvariant(v[v.Length - 1]));
 					if (s < 0) throw new FormatException("Unsupported character in value string");
 					if (s >= maxFromSchemeCharacter) throw new FormatException("Value contains character not valid for number base");
 					n += s * (long)Math.Pow(fromBase, j);
@@ -554,8 +556,8 @@ namespace LorsaDex
                 format = format.Replace("DD", datetime.DayOfYear.ToString("00"));
                 if (format == "%D")
                 {
-                    // Need to handle the "%D" separately
-                    format = format.Replace("%D", datetime.DayOfYear.ToString("0"));
+                    // Need to handle the "%D" separately: a day of one digit alone would read as a standard format
+                    return datetime.DayOfYear.ToString("0");
                 }
                 else if (format.Length > 2)
                 {

@@ -16,7 +16,9 @@ namespace LorsaDex
         {
             // Why the modulus? I have no clue but the output wasn't same as
             // the other implementation if I didn't do it and this fixed it.
-            return this.supported_characters.IndexOf(character) % 10;
+            int index = this.supported_characters.IndexOf(character);
+            if (index < 0) throw new FormatException("Unsupported character '" + character + "'");
+            return index % 10;
         }
 
         private char CharacterFromCodePoint(int codePoint)

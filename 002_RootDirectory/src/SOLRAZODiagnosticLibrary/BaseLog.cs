@@ -62,7 +62,7 @@ namespace LorsaDex.Diagnostics
 			{
 				lock (flush_lock)
 				{
-					if (!flush)
+					if (!flush || !thread.IsAlive)	// a stopped worker flushes nothing more
 					{
 						break;
 					}

@@ -23,7 +23,8 @@ namespace LorsaDex.Diagnostics
             message.To.Add(to);
 
             var log_messages = new StringBuilder();
-            var mm = messages.ToArray();
+            string[] mm;
+            lock (messages) mm = messages.ToArray();
             for (int i = 0; i < mm.Length; i++)
             {
                 string mine = mm[i];

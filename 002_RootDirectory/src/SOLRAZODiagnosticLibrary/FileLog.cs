@@ -9,6 +9,10 @@ namespace LorsaDex.Diagnostics
 	{
 		private const int DELETE_LOGS_OLDER_THAN_MONTHS = 2;
 
+		// A file that cannot be written is tried this often, a moment apart, before the messages are given up
+		protected const int WRITE_TRIES = 10;
+		protected const int WRITE_RETRY_MS = 100;
+
 		protected FileLog(MessageDistributionLevel level)
 			: base(level, false) { }
 

@@ -37,6 +37,7 @@ namespace LorsaDex.Diagnostics
                 }
             }
             open_file_lines.Add(open_line.ToString());
+            open_file_lines.RemoveAt(0);    // what stands before the first entry is no entry
 
             var log_entries = new List<LogFileEntry>(open_file_lines.Count);
 

@@ -100,7 +100,7 @@ namespace LorsaDex.Diagnostics
 			{
 				lock (write_lock)
 				{
-					while (true)
+					for (int tries = 1; ; tries++)
 					{
 						try
 						{
@@ -122,7 +122,11 @@ namespace LorsaDex.Diagnostics
 						}
 						catch (Exception)
 						{
-
+							if (tries == WRITE_TRIES)
+							{
+								return;
+							}
+							System.Threading.Thread.Sleep(WRITE_RETRY_MS);
 						}
 					}
 				}
@@ -136,15 +140,17 @@ namespace LorsaDex.Diagnostics
 				lock (write_lock)
 				{
 					var unused_messages = new List<SOLRAZOMessage>();
+					var next = 0;	// the messages before it are written, or kept for the next file
 
-					while (true)
+					for (int tries = 1; ; tries++)
 					{
 						try
 						{
 							using (StreamWriter sw = new StreamWriter((string)current_file, true))
 							{
-								foreach (var message in messages)
+								for (; next < messages.Length; next++)
 								{
+									var message = messages[next];
 									var text = message.ToString();
 
 									if (current_bytes_written + text.Length > MAX_FILE_SIZE_PER_LOG)
@@ -171,7 +177,11 @@ namespace LorsaDex.Diagnostics
 						}
 						catch (Exception)
 						{
-
+							if (tries == WRITE_TRIES)
+							{
+								return;
+							}
+							System.Threading.Thread.Sleep(WRITE_RETRY_MS);
 						}
 					}
 				}

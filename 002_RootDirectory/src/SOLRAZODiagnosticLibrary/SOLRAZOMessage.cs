@@ -13,7 +13,7 @@ namespace LorsaDex.Diagnostics
 		/// <param name="message_display"></param>
 		public static void RegisterMessageDisplayer(MessageDisplayer message_display)
 		{
-			lock (_message_display)
+			lock (message_display_lock)
 			{
 				_message_display = message_display;
 			}
@@ -24,7 +24,7 @@ namespace LorsaDex.Diagnostics
 		/// </summary>
 		public static void RestoreDefaultMessageDisplayer()
 		{
-			lock (_message_display)
+			lock (message_display_lock)
 			{
 				_message_display = DefaultMessageDisplayer;
 			}
@@ -173,7 +173,7 @@ namespace LorsaDex.Diagnostics
 		/// <exception cref="System.InvalidOperationException"/>
 		public static DialogResult Show(string message, string title, Exception e, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
 		{
-			lock (_message_display)
+			lock (message_display_lock)
 			{
 				try
 				{
@@ -208,6 +208,7 @@ namespace LorsaDex.Diagnostics
 		}
 
 		private static MessageDisplayer _message_display = DefaultMessageDisplayer;
+		private static readonly object message_display_lock = new object();
 
 		private static bool showing_message = false;
 		private static readonly object showing_message_lock = new object();

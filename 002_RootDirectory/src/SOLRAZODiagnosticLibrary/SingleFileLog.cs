@@ -79,7 +79,7 @@ namespace LorsaDex.Diagnostics
 			{
 				lock (write_lock)
 				{
-					while (true)
+					for (int tries = 1; ; tries++)
 					{
 						try
 						{
@@ -95,7 +95,11 @@ namespace LorsaDex.Diagnostics
 						}
 						catch (Exception)
 						{
-
+							if (tries == WRITE_TRIES)
+							{
+								return;
+							}
+							System.Threading.Thread.Sleep(WRITE_RETRY_MS);
 						}
 					}
 				}

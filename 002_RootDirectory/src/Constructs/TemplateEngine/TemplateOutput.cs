@@ -14,7 +14,7 @@ namespace LorsaDex.TemplateEngine {
 	/// Implements a Stream archetecture on top of Template System.
 	/// </summary>
 	[Serializable]
-	public class TemplateOutput {
+	public class TemplateOutput : ISerializable {
 		public class TemplateEventArgs : EventArgs {
 			private string command;
 			private Dictionary<string,string> parameters;

@@ -35,8 +35,9 @@ namespace LorsaDex.Threading {
 			this.method_guid = method_guid;
 			instance_guid = System.Guid.NewGuid();
 			lock(MethodLock.locked_guids) {
-				if (!MethodLock.locked_guids.ContainsKey(method_guid))
-					MethodLock.locked_guids.Add(method_guid, instance_guid);
+				while (MethodLock.locked_guids.ContainsKey(method_guid))
+					System.Threading.Monitor.Wait(MethodLock.locked_guids);	// until the other instance disposes its lock
+				MethodLock.locked_guids.Add(method_guid, instance_guid);
 			}
 		}
 
@@ -46,8 +47,10 @@ namespace LorsaDex.Threading {
 		public void Dispose() {
 			lock(MethodLock.locked_guids) {
 				if(MethodLock.locked_guids.ContainsKey(method_guid) &&
-					MethodLock.locked_guids[method_guid] == instance_guid)
+					MethodLock.locked_guids[method_guid] == instance_guid) {
 					MethodLock.locked_guids.Remove(method_guid);
+					System.Threading.Monitor.PulseAll(MethodLock.locked_guids);
+				}
 			}
 		}
 

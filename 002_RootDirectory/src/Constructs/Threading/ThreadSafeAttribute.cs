@@ -42,6 +42,12 @@ namespace LorsaDex.Threading {
             }
         }
 
+        ~ThreadSafeAttribute() {
+            lock(locks) {
+                locks.Remove(guid);
+            }
+        }
+
         private void AcquireLock() {
             while(true)
             {

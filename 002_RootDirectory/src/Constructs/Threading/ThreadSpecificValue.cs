@@ -41,7 +41,7 @@ namespace LorsaDex.Threading {
                     lock (thread_values) {
                         List<Thread> stopped_threads = new List<Thread>();
                         foreach (Thread t in thread_values.Keys) {
-                            if (t.ThreadState == ThreadState.Stopped || t.ThreadState == ThreadState.Aborted)
+                            if ((t.ThreadState & (ThreadState.Stopped | ThreadState.Aborted)) != 0)
                                 stopped_threads.Add(t);
                         }
                         foreach (Thread t in stopped_threads)

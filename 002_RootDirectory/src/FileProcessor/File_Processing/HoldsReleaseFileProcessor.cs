@@ -20,6 +20,7 @@ namespace JusticeLink_File_Processor_4.File_Processing
 		public static void ProcessInputFile(FilePath file)
 		{
 			SOLRAZOMessage.Throw("Processing file " + file.ToString());
+			bool logged_on = true;
 			try
 			{
 				using (File.OpenRead(file))
@@ -118,13 +119,14 @@ namespace JusticeLink_File_Processor_4.File_Processing
 			}
 			catch (ApplicationException ex)
 			{
+				logged_on = false;
 				SOLRAZOWarning.Throw(ex.Message);
 				Thread.Sleep(TimeSpan.FromMinutes(5));
 			}
 			finally
 			{
-				//move the file to the backup location
-				File.Move(file, new FilePath(new DirectoryPath(file.Directory, "Backups", true), file.BaseName + "." + FilePaths.FileNameTimeStamp + file.Extension));
+				//move the file to the backup location; after a failed logon it stays to be tried again
+				if (logged_on) File.Move(file, new FilePath(new DirectoryPath(file.Directory, "Backups", true), file.BaseName + "." + FilePaths.FileNameTimeStamp + file.Extension));
 			}
 		}
 	}

@@ -81,6 +81,7 @@ namespace JusticeLink_File_Processor_4.File_Processing
 			{
 				SOLRAZOWarning.Throw(ex.Message);
 				Thread.Sleep(TimeSpan.FromMinutes(5));
+				return;	//the file stays to be tried again
 			}
 
 			//move the file to the backup location

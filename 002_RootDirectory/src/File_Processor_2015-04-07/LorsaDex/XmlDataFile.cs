@@ -276,7 +276,7 @@ namespace LorsaDex.Data
 									}
 									break;
 								case FILE_FIELD_TYPE_STRING_ARRAY:
-									data.Add(field_name, value.Split(ARRAY_SEPERATOR_A));
+									data.Add(field_name, string.IsNullOrEmpty(value) ? new string[] { } : value.Split(ARRAY_SEPERATOR_A));
 									break;
 								case FILE_FIELD_TYPE_STRING:
 								default:
@@ -289,8 +289,9 @@ namespace LorsaDex.Data
 									break;
 								}
 
+								// Reading the value moved the reader on: to the entry's end, the next field, or what stands before it.
 								// If we couldn't read another element, then we're done
-								if (reader.ReadToNextSibling(FILE_FIELD_TAG) == false)
+								if (reader.MoveToContent() == XmlNodeType.EndElement || (reader.Name != FILE_FIELD_TAG && reader.ReadToNextSibling(FILE_FIELD_TAG) == false))
 									break;
 							}
 						}
@@ -306,6 +307,8 @@ namespace LorsaDex.Data
 								else
 									entry.Add(key, data[key]);
 							}
+							if (before_id != null)
+								entries[id] = new DataEntry(id, before_id, entry.data);
 						}
 						else
 							entries.Add(id, new DataEntry(id, before_id, data));
@@ -582,6 +585,8 @@ namespace LorsaDex.Data
 		public void AddEntry(string key, Dictionary<string, object> data)
 		{
 			entries.Add(key, new DataEntry(key, data));
+			sorted_keys = null;
+			highest_id = null;
 		}
 		public void UpdateEntry(string key, string field, object value)
 		{
@@ -710,6 +715,7 @@ namespace LorsaDex.Data
 			using (StreamWriter sw = new StreamWriter(filepath, false))
 				foreach (DataEntry entry in entries.Values)
 					WriteEntry(sw, entry);
+			last_read_position = new FileInfo(filepath).Length;	// all that the file now holds is read
 		}
 		public string WriteToString()
 		{

@@ -18,12 +18,12 @@ namespace LorsaDex.Drawing
 
                     if (height > width)
                     {
-                        width = (int)(((float)width / (float)height) * 128);
+                        width = Math.Max(1, (int)(((float)width / (float)height) * 128));
                         height = 128;
                     }
                     else
                     {
-                        height = (int)(((float)height / (float)width) * 128);
+                        height = Math.Max(1, (int)(((float)height / (float)width) * 128));
                         width = 128;
                     }
 

@@ -191,7 +191,7 @@ namespace LorsaDex.Email
                         string html_body = html_attachment.Body;
                         if (html_attachment.TransferEncoding == TransferEncoding.Base64)
                         {
-                            html_body = System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(html_body));
+                            html_body = System.Text.Encoding.GetEncoding("iso-8859-1").GetString(Convert.FromBase64String(html_body));	// keeps each byte, whatever the charset
                         }
 
                         foreach(Attachment attachment in message.attachments)
@@ -208,7 +208,7 @@ namespace LorsaDex.Email
 
                         if (html_attachment.TransferEncoding == TransferEncoding.Base64)
                         {
-                            html_body = Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(html_body), Base64FormattingOptions.InsertLineBreaks);
+                            html_body = Convert.ToBase64String(System.Text.Encoding.GetEncoding("iso-8859-1").GetBytes(html_body), Base64FormattingOptions.InsertLineBreaks);
                         }
 
                         html_attachment.Body = html_body;
@@ -223,6 +223,7 @@ namespace LorsaDex.Email
             using (MemoryStream ms = new MemoryStream())
             {
                 BinaryFormatter formatter = new BinaryFormatter();
+                formatter.Binder = new StoredMessageBinder();
                 ms.Write(serialized_object, 0, serialized_object.Length);
                 ms.Seek(0, SeekOrigin.Begin);
 
@@ -230,6 +231,37 @@ namespace LorsaDex.Email
             }
 
             return message;
+        }
+
+        /// <summary>
+        /// Binds only the types that a stored message is made of, so that the stored bytes can create nothing else
+        /// </summary>
+        private sealed class StoredMessageBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName, true);
+                if (!IsMessagePart(type))
+                {
+                    throw new SerializationException("Type " + type.FullName + " is not part of a stored message");
+                }
+                return type;
+            }
+
+            private static bool IsMessagePart(Type type)
+            {
+                if (type.IsArray)
+                {
+                    return IsMessagePart(type.GetElementType());
+                }
+                if (type.IsGenericType)
+                {
+                    string name = type.GetGenericTypeDefinition().FullName;
+                    return (name == "System.Collections.Generic.List`1" || name == "System.Collections.Generic.Dictionary`2" || name == "System.Collections.Generic.KeyValuePair`2" || name == "System.Collections.Generic.GenericEqualityComparer`1")
+                        && Array.TrueForAll(type.GetGenericArguments(), IsMessagePart);
+                }
+                return type == typeof(string) || type == typeof(Uri) || (type.Assembly == typeof(MailMessage).Assembly && type.Namespace == "LorsaDex.Email");
+            }
         }
 
         public MailMessage()
@@ -256,7 +288,7 @@ namespace LorsaDex.Email
             this.to.Add(to);
             date = DateTime.Now;
             this.subject = subject;
-            this.body = "Your letter from Parking is attached.";
+            this.body = body;
             alternate_views.Add(new AlternateView(new ContentType("text/html; charset=us-ascii"), body, encoding));
         }
 
@@ -369,7 +401,7 @@ namespace LorsaDex.Email
                                 break;
                             case "date:":
                                 DateTime d = DateTime.MinValue;
-                                if (DateTime.TryParseExact(value, "ddd, dd MMM yyyy HH:mm:ss zzz", System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.None, out d))
+                                if (DateTime.TryParseExact(value, "ddd, dd MMM yyyy HH:mm:ss zzz", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out d))
                                 {
                                     date = d;
                                 }
@@ -711,7 +743,7 @@ namespace LorsaDex.Email
             if (date != null)
             {
                 header_builder.Append("Date: ");
-                header_builder.Append(((DateTime)date).ToString(EMAIL_DATE_FORMAT));
+                header_builder.Append(((DateTime)date).ToString(EMAIL_DATE_FORMAT, System.Globalization.CultureInfo.InvariantCulture));
                 header_builder.Append(" ");
                 try
                 {
@@ -803,7 +835,7 @@ namespace LorsaDex.Email
             {
                 alternate_view_builder.AppendLine("--" + boundary);
                 alternate_view_builder.AppendLine("Content-Type: " + alternate_view.ContentType.ToString());
-                alternate_view_builder.AppendLine("Content-Transfer-Encoding: " + alternate_view.TransferEncoding.ToString());
+                alternate_view_builder.AppendLine("Content-Transfer-Encoding: " + (alternate_view.TransferEncoding == TransferEncoding.QuotedPrintable ? "quoted-printable" : alternate_view.TransferEncoding == TransferEncoding.SevenBit ? "7bit" : alternate_view.TransferEncoding.ToString().ToLower()));
                 alternate_view_builder.AppendLine();
                 alternate_view_builder.AppendLine(alternate_view.Body);
             }

@@ -12,7 +12,7 @@ namespace LorsaDex.TemplateEngine.TemplateObjects {
 
 			public override bool IsTrue(TemplateArray variables) {
 				object val = this.Value(variables);
-				return !(val == null || string.IsNullOrEmpty(val.ToString()));
+				return !(val == null || false.Equals(val) || string.IsNullOrEmpty(val.ToString()));
 				
 			}
 
@@ -163,16 +163,16 @@ namespace LorsaDex.TemplateEngine.TemplateObjects {
 					return right_side.IsTrue(variables) && left_side.IsTrue(variables);
 					
 				case Conditions.gt:
-					return System.Convert.ToInt32(left_side.Value(variables)) > System.Convert.ToInt32(right_side.Value(variables));
+					return ToInt32(left_side.Value(variables)) > ToInt32(right_side.Value(variables));
 
 				case Conditions.gte:
-					return System.Convert.ToInt32(left_side.Value(variables)) >= System.Convert.ToInt32(right_side.Value(variables));
+					return ToInt32(left_side.Value(variables)) >= ToInt32(right_side.Value(variables));
 
 				case Conditions.lt:
-					return System.Convert.ToInt32(left_side.Value(variables)) < System.Convert.ToInt32(right_side.Value(variables));
+					return ToInt32(left_side.Value(variables)) < ToInt32(right_side.Value(variables));
 
 				case Conditions.lte:
-					return System.Convert.ToInt32(left_side.Value(variables)) <= System.Convert.ToInt32(right_side.Value(variables));
+					return ToInt32(left_side.Value(variables)) <= ToInt32(right_side.Value(variables));
 
 				case Conditions.not:
 					return !(right_side.IsTrue(variables));
@@ -187,6 +187,11 @@ namespace LorsaDex.TemplateEngine.TemplateObjects {
 
 		protected virtual object Value(TemplateArray variables) {
 			return this.IsTrue(variables);
+		}
+
+		// A missing or empty variable counts as 0 in a comparison of numbers
+		private static int ToInt32(object value) {
+			return value == null || value.ToString().Length == 0 ? 0 : System.Convert.ToInt32(value);
 		}
 	}
 }

@@ -113,10 +113,12 @@ namespace LorsaDex
         //   item:
         //     The object to remove from the System.Collections.Generic.List<T>. The value
         //     can be null for reference types.
-        public new void Remove(T item)
+        public new bool Remove(T item)
         {
-            base.Remove(item);
+            if (!base.Remove(item))
+                return false;
             this.OnItemRemoved(new EventListItemEvent<T>(item));
+            return true;
         }
         //
         // Summary:

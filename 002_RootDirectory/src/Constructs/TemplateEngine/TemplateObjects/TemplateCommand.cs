@@ -10,6 +10,7 @@ namespace LorsaDex.TemplateEngine.TemplateObjects {
 
 		public static TemplateCommand Parse(string text, ref int i) {
             int end_cmd = text.IndexOf('}');
+            if (end_cmd < 0) throw ParsingEngine.GetFormatError(text, "Unclosed command");
 
             i += end_cmd + 1;
 
@@ -33,7 +34,7 @@ namespace LorsaDex.TemplateEngine.TemplateObjects {
                 Match param_name = Regex.Match(attrib_attempt.Value, @"^\w+(?==)");
                 // pull the parameter value off of foo="bar", which is now bar
                 Match param_value = Regex.Match(attrib_attempt.Value, @"(?<=^\w+="").*(?=""$)", RegexOptions.Singleline);
-                attribs.Add(param_name.Value, param_value.Value);
+                attribs[param_name.Value] = param_value.Value;
             }
 
             return new TemplateCommand(cmd.Value, attribs);

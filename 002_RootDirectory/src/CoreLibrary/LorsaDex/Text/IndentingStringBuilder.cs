@@ -92,7 +92,7 @@ namespace LorsaDex.Text {
         }
 
         public override bool Equals(object obj) {
-            return sb.Equals(obj);
+            return obj is IndentingStringBuilder && sb.Equals(((IndentingStringBuilder)obj).sb);
         }
 
         public override int GetHashCode() {

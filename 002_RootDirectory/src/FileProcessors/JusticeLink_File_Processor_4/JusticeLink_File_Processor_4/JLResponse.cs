@@ -137,7 +137,7 @@ namespace JusticeLink_File_Processor_4.JLinkAPI
 			{
 				using (var reader = XmlReader.Create(new StringReader(response)))
 				{
-					while (reader.Read())
+					while (reader.IsStartElement("RESPONSE") || reader.Read())	// ReadInnerXml leaves the reader on the next node already
 					{
 						if (reader.IsStartElement("RESPONSE"))
 						{
@@ -489,6 +489,12 @@ namespace JusticeLink_File_Processor_4.JLinkAPI
 														break;
 												}
 											}
+
+											// The last owner when no blank line follows it
+											if (owner != null && owner.OwnerType != "LESSOR" && owner.OwnerType != "LIEN")
+											{
+												result.Owners.Add(owner);
+											}
 										}
 
 										// Save record because at least one field is populated
@@ -532,13 +538,19 @@ namespace JusticeLink_File_Processor_4.JLinkAPI
                                                         switch (tag)
                                                         {
                                                             case "DOB":
-                                                                _owner_v.DOB = DateTime.ParseExact(value, "MMddyyyy", DateTimeFormatInfo.CurrentInfo);
+                                                                if (DateTime.TryParseExact(value, "MMddyyyy", DateTimeFormatInfo.CurrentInfo, DateTimeStyles.None, out var dob))
+                                                                {
+                                                                    _owner_v.DOB = dob;
+                                                                }
                                                                 break;
                                                             case "LIC":
                                                                 _result_v.PlateNumber = value.Trim().Replace(" ", string.Empty);
                                                                 break;
                                                             case "LPE":
-                                                                _result_v.RegExpDate = DateTime.ParseExact(value, "MMddyyyy", DateTimeFormatInfo.CurrentInfo);
+                                                                if (DateTime.TryParseExact(value, "MMddyyyy", DateTimeFormatInfo.CurrentInfo, DateTimeStyles.None, out var lpe))
+                                                                {
+                                                                    _result_v.RegExpDate = lpe;
+                                                                }
                                                                 break;
                                                             case "ONF":
                                                                 _owner_v.FirstName = value;

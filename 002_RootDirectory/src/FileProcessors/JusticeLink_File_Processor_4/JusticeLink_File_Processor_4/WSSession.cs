@@ -66,12 +66,12 @@ namespace JusticeLink_File_Processor_4.JLinkAPI
 			lock (active_session_count_lock)
 			{
 				active_session_count--;
-				if (active_session_count > 0)
+				if (active_session_count == 0)
 				{
-					return;
+					Logoff();
 				}
 			}
-			Logoff();
+			if (webservice != null) webservice.Abort();	// release this session's connection
 		}
 
 

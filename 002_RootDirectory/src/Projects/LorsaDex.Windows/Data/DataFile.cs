@@ -18,8 +18,8 @@ namespace LorsaDex.Data
 
         private const string V4_DATE_FIELD_FORMAT = "yyyy-MM-ddTHH:mm:ss";
 
-        private static readonly int V4_INT_FIELD_LENGTH = int.MaxValue.ToString().Length;
-        private static readonly int V4_DECIMAL_FIELD_LENGTH = decimal.MaxValue.ToString().Length;
+        private static readonly int V4_INT_FIELD_LENGTH = int.MinValue.ToString().Length;
+        private static readonly int V4_DECIMAL_FIELD_LENGTH = decimal.MinValue.ToString().Length + 1;	// sign, all digits and the point
         private static readonly int V4_BOOL_FIELD_LENGTH = bool.FalseString.Length;
         private static readonly int V4_DATE_FIELD_LENGTH = V4_DATE_FIELD_FORMAT.Length;
 
@@ -347,6 +347,7 @@ namespace LorsaDex.Data
             using (StreamReader sr = new StreamReader((string)filepath, encoding))
                 while ((xml_line = sr.ReadLine()) != "</header>")
                 {
+                    if (xml_line == null) throw new InvalidDataException("File " + (string)filepath + " has no complete header");
                     sb_xml.Append(xml_line);
                     sb_xml.Append("\n");
 

@@ -10,6 +10,7 @@ namespace LorsaDex.Data
 	{
 		private const string SERIALIZATION_KEY_MESSAGE = "message";
 		private const string SERIALIZATION_KEY_SQL = "sql";
+		private const string SERIALIZATION_KEY_ERROR_CODE = "error_code";
 
 		private int? error_code;
 		private string sql;
@@ -24,6 +25,7 @@ namespace LorsaDex.Data
 			: base(info.GetValue(SERIALIZATION_KEY_MESSAGE, typeof(string)) as string)
 		{
 			this.sql = info.GetValue(SERIALIZATION_KEY_SQL, typeof(string)) as string;
+			this.error_code = info.GetValue(SERIALIZATION_KEY_ERROR_CODE, typeof(int?)) as int?;
 		}
 
 		public override int ErrorCode
@@ -77,6 +79,7 @@ namespace LorsaDex.Data
 		{
 			info.AddValue(SERIALIZATION_KEY_MESSAGE, base.Message);
 			info.AddValue(SERIALIZATION_KEY_SQL, sql);
+			info.AddValue(SERIALIZATION_KEY_ERROR_CODE, error_code, typeof(int?));
 		}
 	}
 }

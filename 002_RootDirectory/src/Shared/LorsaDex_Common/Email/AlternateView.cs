@@ -158,7 +158,7 @@ namespace LorsaDex.Email
 			}
 			else
 			{
-				s.AppendLine("Content-Transfer-Encoding: " + transferEncoding.ToString().ToLower());
+				s.AppendLine("Content-Transfer-Encoding: " + (transferEncoding == TransferEncoding.SevenBit ? "7bit" : transferEncoding.ToString().ToLower()));
 			}
 			if (baseUri != null)
 			{

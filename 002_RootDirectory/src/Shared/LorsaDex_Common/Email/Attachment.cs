@@ -76,7 +76,7 @@ namespace LorsaDex.Email
 								switch (header.ToLower())
 								{
 									case "content-location:":
-										baseUri = new Uri(value);
+										baseUri = new Uri(value, UriKind.RelativeOrAbsolute);
 										break;
 									case "content-type:":
 										contentType = new ContentType(value);
@@ -88,7 +88,7 @@ namespace LorsaDex.Email
 										contentId = value;
 										break;
 									case "content-disposition:":
-										Match m = Regex.Match(value, "filename=\".*\"");
+										Match m = Regex.Match(value, "filename=\"[^\"]*\"");
 										if (m.Success)
 										{
 											filename = m.Value;
@@ -101,7 +101,7 @@ namespace LorsaDex.Email
 										{
 											header = header.TrimEnd(':');
 										}
-										headers.Add(header, value);
+										headers[header] = value;
 										break;
 								}
 							}
@@ -176,7 +176,7 @@ namespace LorsaDex.Email
 			}
 			else
 			{
-				s.AppendLine("Content-Transfer-Encoding: " + transferEncoding.ToString().ToLower());
+				s.AppendLine("Content-Transfer-Encoding: " + (transferEncoding == TransferEncoding.SevenBit ? "7bit" : transferEncoding.ToString().ToLower()));
 			}
 			if (baseUri != null)
 			{

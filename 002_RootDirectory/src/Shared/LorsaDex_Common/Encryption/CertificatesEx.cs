@@ -54,10 +54,13 @@ namespace LorsaDex.Encryption
 				RedirectStandardOutput = true
 			};
 
-			Process cmd_exe_process = Process.Start(start_info);
-			cmd_exe_process.WaitForExit();
-			Diagnostics.SOLRAZOMessage.Throw(string.Format("cmd.exe exited with code {0}, and output:\n{1}", cmd_exe_process.ExitCode, cmd_exe_process.StandardOutput.ReadToEnd()));
-			return cmd_exe_process.ExitCode;
+			using (Process cmd_exe_process = Process.Start(start_info))
+			{
+				string output = cmd_exe_process.StandardOutput.ReadToEnd();	// read before the wait, or a full pipe stops both processes
+				cmd_exe_process.WaitForExit();
+				Diagnostics.SOLRAZOMessage.Throw(string.Format("cmd.exe exited with code {0}, and output:\n{1}", cmd_exe_process.ExitCode, output));
+				return cmd_exe_process.ExitCode;
+			}
 		}
 
 		public static X509Certificate2 GetCertificateByThumbprint(string thumbprint)

@@ -74,6 +74,7 @@ namespace LorsaDex.Email
 
 				if (GetSmtpResponse(ReadBuffer(ns)) != 220)
 				{
+					Dispose();	// the next send connects afresh
 					throw new TelrinoSmtpException("Error connecting to Smtp server");
 				}
 
@@ -89,6 +90,7 @@ namespace LorsaDex.Email
 				string sOutput = ReadBuffer(ns);
 				if (GetSmtpResponse(sOutput) != 250)
 				{
+					Dispose();	// the next send connects afresh
 					throw new TelrinoSmtpException("Error initiating communication with Smtp server");
 				}
 
@@ -287,9 +289,18 @@ namespace LorsaDex.Email
 					throw new TelrinoSmtpException("No response received from smtp server");
 				}
 
-				while (iCnt < ReadBuffer.Length && ns.DataAvailable == true)
+				// Read up to the end of the reply's last line ("nnn text"), which may come in several packets
+				while (!Regex.IsMatch(Encoding.ASCII.GetString(ReadBuffer, 0, iCnt), @"(^|\n)\d{3}( [^\n]*)?\r?\n$"))
 				{
+					if (iCnt == ReadBuffer.Length)
+					{
+						Array.Resize(ref ReadBuffer, ReadBuffer.Length * 2);
+					}
 					int iRead = ns.ReadByte();
+					if (iRead < 0)
+					{
+						throw new TelrinoSmtpException("Error receiving data from smtp server");
+					}
 					ReadBuffer[iCnt++] = (byte)iRead;
 				}
 			}
@@ -298,7 +309,7 @@ namespace LorsaDex.Email
 				throw new TelrinoSmtpException("Error receiving data from smtp server");
 			}
 
-			string output = Encoding.ASCII.GetString(ReadBuffer);
+			string output = Encoding.ASCII.GetString(ReadBuffer, 0, iCnt);
 
 			if (this.log_file != null)
 			{

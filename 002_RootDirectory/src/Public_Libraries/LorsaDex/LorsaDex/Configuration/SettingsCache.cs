@@ -5,6 +5,7 @@ namespace LorsaDex.Configuration {
 		private FilePath file;
 		private AppSettings settings;
 		private string md5;
+		private readonly object settings_lock = new object();
 		public SettingsCache( FilePath file ) {
 			this.file = file;
 			settings = new AppSettings( file );
@@ -13,7 +14,7 @@ namespace LorsaDex.Configuration {
 
 		public AppSettings Settings {
 			get {
-				lock( settings ) {
+				lock( settings_lock ) {
 					if( file.Exists && file.MD5 != md5 ) {
 						settings = new AppSettings( file );
 						md5 = file.MD5;

@@ -29,7 +29,7 @@ namespace LorsaDex.Data
 
             if ((typeof(T) == typeof(int) && value is decimal) || (typeof(T) == typeof(int?) && value is decimal))
             {
-                if (value.ToString().IndexOf('.') >= 0)
+                if ((decimal)value % 1 != 0)
                     throw new NotSupportedException("DataHelper.GetValue() Cannot cast a non whole number decimal to an INT");
                 else
                     return (T)(object)Convert.ToInt32(value);
@@ -37,7 +37,7 @@ namespace LorsaDex.Data
 
             if ((typeof(T) == typeof(long) && value is decimal) || (typeof(T) == typeof(long?) && value is decimal))
             {
-                if (value.ToString().IndexOf('.') >= 0)
+                if ((decimal)value % 1 != 0)
                     throw new NotSupportedException("DataHelper.GetValue() Cannot cast a non whole number decimal to an LONG");
                 else
                     return (T)(object)Convert.ToInt64(value);

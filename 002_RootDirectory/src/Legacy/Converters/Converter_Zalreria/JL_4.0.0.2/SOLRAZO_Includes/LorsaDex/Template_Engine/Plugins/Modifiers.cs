@@ -96,7 +96,7 @@ namespace LorsaDex.TemplateEngine.Plugins.Modifiers
 
             // Account for the size of *append_at_end*.
             if (max_length != -1)
-                max_length -= append_at_end.Length;
+                max_length = Math.Max(0, max_length - append_at_end.Length);
 
             // Start working here.
             string output = input_value.ToString();
@@ -104,7 +104,7 @@ namespace LorsaDex.TemplateEngine.Plugins.Modifiers
             {
                 if (middle)
                 {   // Omit beginning of string (from the middle).
-                    output = output.Substring(0, max_length / 2) + output.Substring(output.Length - max_length / 2);
+                    output = output.Substring(0, max_length / 2) + append_at_end + output.Substring(output.Length - (max_length - max_length / 2));
                 }
                 else if (break_words)
                 {   // Break at exact length, cut off missing words.
@@ -114,8 +114,9 @@ namespace LorsaDex.TemplateEngine.Plugins.Modifiers
                 {   // Respect words (space-seperated).
                     output = Regex.Replace(output.Substring(0, max_length + 1), @"\s+?(\S+)?$", string.Empty);
                 }
-                // Append *append_at_end* to the message.
-                output += append_at_end;
+                // Append *append_at_end* to the message, unless it stands in the middle already.
+                if (!middle)
+                    output += append_at_end;
             }
             return output;
         }

@@ -36,7 +36,7 @@ namespace LorsaDex.TemplateEngine.TemplateObjects
             }
             else
             {
-                variable_name = Regex.Match(text, @"(\w|\.)+(?=\|)*?").ToString();
+                variable_name = text.Substring(0, text.IndexOf('|')).Replace("{", "").Trim();	// with its $ or quotes, as without modifiers
                 List<TemplateVariableModifier> temp_modifiers = new List<TemplateVariableModifier>();
                 MatchCollection modifier_collection = Regex.Matches(text, @"(?<=\|)[^|]+", RegexOptions.Singleline);
 
