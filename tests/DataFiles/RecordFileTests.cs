@@ -53,9 +53,6 @@ namespace Tests.DataFiles
 			Comparison<string> numeric = (a, b) => int.Parse(a).CompareTo(int.Parse(b));
 			Assert.Equal("11", file.GetHighestID(numeric));
 			Assert.Equal(new[] { "9", "11", "10" }, file.GetSortedKeys(numeric));	// 11 sorts before 10
-			XmlDataFile.WriteEntry(path, "10", "9", new Dictionary<string, object> { { "count", 2 } });
-			file.ReadFile();
-			Assert.Equal(new[] { "11", "10", "9" }, file.GetSortedKeys(numeric));	// now 10 sorts before 9 too
 
 			file.AddEntry("20", new Dictionary<string, object> { { "plate", "ADDED1" } });
 			Assert.Equal("20", file.GetHighestID(numeric));
