@@ -289,8 +289,8 @@ namespace LorsaDex.Email
 					throw new TelrinoSmtpException("No response received from smtp server");
 				}
 
-				// Read up to the end of the reply's last line ("nnn text"), which may come in several packets
-				while (!Regex.IsMatch(Encoding.ASCII.GetString(ReadBuffer, 0, iCnt), @"(^|\n)\d{3}( [^\n]*)?\r?\n$"))
+				// Read up to the end of the reply's last line ("nnn text"), which may come in several packets; only a line's end can end it
+				while (iCnt == 0 || ReadBuffer[iCnt - 1] != '\n' || !Regex.IsMatch(Encoding.ASCII.GetString(ReadBuffer, 0, iCnt), @"(^|\n)\d{3}( [^\n]*)?\r?\n$"))
 				{
 					if (iCnt == ReadBuffer.Length)
 					{
