@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Remoting;
 using System.Collections;
-using JLSoapCommon;
 
 namespace JLSoapCommon
 {
@@ -19,7 +18,7 @@ namespace JLSoapCommon
                 entries = RemotingConfiguration.GetRegisteredWellKnownClientTypes();
             }
 
-			foreach(WellKnownClientTypeEntry entry in RemotingConfiguration.GetRegisteredWellKnownClientTypes()) 
+			foreach(WellKnownClientTypeEntry entry in entries) 
 			{
 				if(objType == entry.ObjectType)
 				{
@@ -32,7 +31,6 @@ namespace JLSoapCommon
 
 		private static void InitTypeCache()
 		{
-			WellKnownClientTypeEntry[] entries = RemotingConfiguration.GetRegisteredWellKnownClientTypes();
 			string sAppConfig = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
 			RemotingConfiguration.Configure(sAppConfig, false);
 
