@@ -146,8 +146,7 @@ namespace LorsaDex.Email
 				throw new TelrinoSmtpException("Error starting email body");
 			}
 
-			Tuple<string, string> headerAndBody = null;
-			headerAndBody = message.ConvertHeaderToMIME();
+			Tuple<string, string> headerAndBody = message.ConvertHeaderToMIME();
 			string mimeHeader = headerAndBody.Item1;
 			string mimeBody = headerAndBody.Item2 != null ? message.ConvertBodyMIME(headerAndBody.Item2) : "";
 

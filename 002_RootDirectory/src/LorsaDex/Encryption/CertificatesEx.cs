@@ -132,10 +132,10 @@ namespace LorsaDex.Encryption
 			return SubjectAlternativeNameMatch(expected_hostname, alt_standard_names);
 		}
 
-		public static bool SubjectAlternativeNameMatch(string expected_hostname, params string[] valid_subect_names)
+		public static bool SubjectAlternativeNameMatch(string expected_hostname, params string[] valid_subject_names)
 		{
 			bool found = false;
-			foreach (string subject_name in valid_subect_names)
+			foreach (string subject_name in valid_subject_names)
 			{
 				if (subject_name.StartsWith("*"))
 				{

@@ -7,14 +7,14 @@ namespace LorsaDex.TemplateEngine.Plugins.ParsePlugin
 {
     class @foreach : IParsePlugin
     {
-        private class TempalteForeach : ITemplateObject
+        private class TemplateForeach : ITemplateObject
         {
             private string from;
             private string item;
             private ITemplateObject[] body;
             private ITemplateObject[] else_body;
 
-            public TempalteForeach(string from, string item, ITemplateObject[] body, ITemplateObject[] else_body)
+            public TemplateForeach(string from, string item, ITemplateObject[] body, ITemplateObject[] else_body)
             {
                 this.from = from;
                 this.item = item;
@@ -25,11 +25,11 @@ namespace LorsaDex.TemplateEngine.Plugins.ParsePlugin
             public ITemplateObject[] Process(ref TemplateArray variables)
             {
                 ITemplateObject[] return_value = new ITemplateObject[] { };
-                bool variable_exited_previously = true;
+                bool variable_existed_previously = true;
                 if (variables.ContainsKey(this.item) == false)
                 {
                     variables.Add(this.item, null);
-                    variable_exited_previously = false;
+                    variable_existed_previously = false;
                 }
                 object backup_value = variables[this.item];        //let's create a back-up of the item variable, so it can be restored after the foreach loop
 
@@ -65,7 +65,7 @@ namespace LorsaDex.TemplateEngine.Plugins.ParsePlugin
                     return_value = TemplateProcessor.Process(this.else_body, variables);
                 }
 
-                if (variable_exited_previously)
+                if (variable_existed_previously)
                     variables[this.item] = backup_value;        //restore item variable
                 else
                     variables.Remove(this.item);        //restore item variable
@@ -116,7 +116,7 @@ namespace LorsaDex.TemplateEngine.Plugins.ParsePlugin
 
             ITemplateObject[] body_obj = body.Success ? ParsingEngine.Instance.ParseText(body.Value) : new ITemplateObject[] { };
             ITemplateObject[] else_body_obj = else_body != null && else_body.Success ? ParsingEngine.Instance.ParseText(else_body.Value) : new ITemplateObject[] { };
-            return new TempalteForeach(from_array.Value, item.Value, body_obj, else_body_obj);
+            return new TemplateForeach(from_array.Value, item.Value, body_obj, else_body_obj);
         }
     }
 
